@@ -1,0 +1,76 @@
+using System;
+using System.Linq;
+
+namespace BelveVik
+{
+    /// <summary>
+    /// Each call overwrites a shared static field. Results are strings in the current culture, so
+    /// callers parsing them must use that culture.
+    /// </summary>
+    internal static class MetricConversion
+    {
+        private static int intAmbientTemp;
+        private static int intAltitude;
+        private static double dblRatedPower;
+        private static double dblInertia;
+        private static double dblTorque;
+
+        public static string ConvertDegreeToF(int strTemp)
+        {
+            intAmbientTemp = strTemp;
+            // Integer arithmetic truncates: 21 °C gives 189 / 5 = 37, then 69, not 69.8.
+            return (((9 * intAmbientTemp / 5) + 32).ToString());
+        }
+
+        public static string ConvertMeterToFeet(int strAltitude)
+        {
+            intAltitude = strAltitude;
+            return (Convert.ToInt32((intAltitude) * 3.281).ToString()); //Altitude is meter to feet conversation
+        }
+        public static string ConvertKwToHp(double strRtdPower)
+        {
+            dblRatedPower = strRtdPower;
+            // 7.5 kW / 0.746 gives 10.0536, returned as 10.05.
+            return (Math.Round((dblRatedPower / .746),2).ToString()); //Rtd power is Kw to Hp conversation
+        }
+        public static string ConvertKgmToLbft(double strInertia)
+        {
+            dblInertia = strInertia;
+            // 0.05 kgm² gives 1.1867, returned as 1.187.
+            return (Math.Round((dblInertia * 23.734),3).ToString());//Inertia is kgm² to lbft² conversation
+        }
+        public static string ConvertNmToLbft(double strTorque)
+        {
+            dblTorque = strTorque;
+            return (Math.Round((dblTorque * .738),1).ToString());//Torque is Nm to lbft conversation
+        }
+        public static string ConvertFahreinToD(int strTemp)
+        {
+            intAmbientTemp = strTemp;
+            // Integer arithmetic truncates: 70 °F gives 190 / 9 = 21.
+            return ((5 * (intAmbientTemp - 32) / 9).ToString());
+        }
+
+        public static string ConvertFeetToMeter(int strAltitude)
+        {
+            intAltitude = strAltitude;
+            return (Convert.ToInt32((intAltitude) / 3.281).ToString()); //from feet to meter
+        }
+        public static string ConvertHpToKw(double strRtdPower)
+        {
+            dblRatedPower = strRtdPower;
+            return (Math.Round((dblRatedPower * .746),2).ToString()); // from HP to KW
+        }
+        public static string ConvertLbftToKgm(double strInertia)
+        {
+            dblInertia = strInertia;
+            // Rounding both ways loses precision: 1.187 lb-ft² comes back as 0.05.
+            return ( Math.Round((dblInertia / 23.734),3).ToString());//Inertia is lbft² to kgm² conversation
+        }
+        public static string ConvertLbftToNm(double strTorque)
+        {
+            dblTorque = strTorque;
+            return (Math.Round((dblTorque / .738), 1).ToString());//Torque is lbft to Nm conversation
+        }
+    }
+}
