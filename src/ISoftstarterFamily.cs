@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BelveVik.Softstarter.CalculationsBaseClass;
+using static BelveVik.Softstarter.CalculationsBaseClass;
 
 namespace BelveVik
 {

@@ -5,7 +5,6 @@ using MotorData = BelveVik.MotorDataType;
 using System.Collections;
 using BelveVik.Data;
 using Math = System.Math;
-using BelveVik.ResourceFiles.MessageBoxes;
 
 namespace BelveVik
 {

@@ -71,7 +71,7 @@ namespace BelveVik
     private void UpdateCurveLabels()
     { 
       Points dolPoints = this.copiedMotor.FindDOLTorqueCurvePoints();
-      Points currentPoints = this.copiedMotor.GetMotorCurrentCurvePoints();      
+      System.Collections.Generic.List<Points> currentPoints = this.copiedMotor.GetMotorCurrentCurvePoints();      
       Points torqueCurvePts = this.copiedMotor.FindTorqueCurvePoints(dolPoints);
       this.motorCurve.CalcTorqueCurves(dolPoints, torqueCurvePts, this.copiedMotor.GetMinTorqueDOLAbsValue(),this.copiedMotor.GetMaxTorqueDOLAbsValue());      
       this.motorCurve.DefineTorqueCurveAttributes(copiedMotor);      

@@ -291,11 +291,11 @@ namespace BelveVik.Data
                 projectType.LoadShaftSpeed = loads.SelectedLoad.LoadShaftSpeed;
             }
             projectType.SelectedMotor = motors.SelectedMotor.GetMotorDataType();
-            projectType.AmbientTemperature = Software.Helper.ProjectClass.AmbientTemperature.Value;
+            projectType.AmbientTemperature = ProjectClass.AmbientTemperature.Value;
             projectType.ByPassContactor = byPassConnector;
-            projectType.Frequency = Software.Helper.ProjectClass.Frequency.Value;
-            projectType.MainVoltage = Software.Helper.ProjectClass.MainVoltage.Value;
-            projectType.MaxAltitude = Software.Helper.ProjectClass.MaxAltitude.Value;
+            projectType.Frequency = ProjectClass.Frequency.Value;
+            projectType.MainVoltage = ProjectClass.MainVoltage.Value;
+            projectType.MaxAltitude = ProjectClass.MaxAltitude.Value;
             projectType.NumberOfStarts = numberOfStarts;
             projectType.OnFactor = onFactor;
             projectType.ByPassContactor = byPassConnector;
@@ -307,9 +307,9 @@ namespace BelveVik.Data
             {
                 projectType.UserEditedLoadName = loads.UserEditedLoad.LoadData.Name;
             }
-            projectType.MILoadShaft = Software.Helper.ProjectClass.LoadShaft.Value.ToString();
-            projectType.PowerInService = Software.Helper.ProjectClass.PowerInService.Value;
-            projectType.RelativeStartingCurrent = Software.Helper.ProjectClass.RelativeStartingCurrent.Value;
+            projectType.MILoadShaft = ProjectClass.LoadShaft.Value.ToString();
+            projectType.PowerInService = ProjectClass.PowerInService.Value;
+            projectType.RelativeStartingCurrent = ProjectClass.RelativeStartingCurrent.Value;
             projectType.DefaultMotorSelected = motors.IsDefaultMotorSelected;
             projectType.RelativeStartingTorque = motors.SelectedMotor.MotorData.RtdTst400;
             projectType.RatedCurrent = motors.SelectedMotor.MotorData.RtdIn400;

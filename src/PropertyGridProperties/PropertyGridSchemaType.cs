@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using CustomControls.ApplicationBlocks;
 using System.Resources;
-using BelveVik.CommonClasses;
 using BelveVik.Properties;
 
 namespace BelveVik.PropertyGridProperties

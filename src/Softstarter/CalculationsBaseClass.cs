@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using BelveVik.Data;
-using BelveVik.TraceTest;
 using BelveVik.ResourceFiles.Softstarter;
 using BelveVik.Properties;
 using BelveVik.Softstarter.PSE;

@@ -1,7 +1,6 @@
 using BelveVik.ResourceFiles.Softstarter;
 using System.Threading;
 using BelveVik.Properties;
-using BelveVik.TraceTest;
 
 namespace BelveVik.Softstarter.PSE
 {

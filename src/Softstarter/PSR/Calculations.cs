@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 
-using BelveVik.FuncLib;
 using BelveVik.ResourceFiles.Softstarter;
 using BelveVik.Properties;
 

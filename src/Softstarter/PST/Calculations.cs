@@ -5,7 +5,7 @@ using System.Globalization;
 using BelveVik.Softstarter;
 using BelveVik.Softstarter.PST;
 
-using MetricConversion = CustomControls.MetricConversion;
+using MetricConversion = BelveVik.MetricConversion;
 
 namespace BelveVik.Softstarter.PST
 {

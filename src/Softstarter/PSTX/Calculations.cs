@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CustomControls.ApplicationBlocks;
-using BelveVik.CommonClasses;
-using BelveVik.Exceptions;
 using BelveVik.PropertyGridProperties;
 using BelveVik.Properties;
 
