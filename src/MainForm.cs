@@ -2731,6 +2731,7 @@ namespace BelveVik
                 this.ratedPowerTextBox.Text = tmpProjectClass.SelectedMotor.MotorProperties.RtdPower.ToString();
             }
             ProjectClass.NumberOfPoles = ProjectClass.ToNullableInt(noOfPolesComboBox.Text);
+            ProjectClass.RatedPower = tmpProjectClass.SelectedMotor.MotorProperties.RtdPower;
             this.resetToDefaultButton.Visible = true;
             ProjectClass.OpenSavedProject = true;
             this.loadTorqueAtRatedSpeedTextBox.Text = tmpProjectClass.PowerInService.ToString();
@@ -3814,6 +3815,7 @@ namespace BelveVik
             this.relativeCurrentTextBox.Name = "relativeCurrentTextBox";
             this.HelpProvider.SetShowHelp(this.relativeCurrentTextBox, ((bool)(resources.GetObject("relativeCurrentTextBox.ShowHelp"))));
             this.relativeCurrentTextBox.TextChanged += new EventHandler(this.RelativeCurrentTextBoxTextChanged);
+            this.relativeCurrentTextBox.Leave += new EventHandler(this.RelativeCurrentTextBoxLeave);
             // 
             // relativeCurrentLabel
             // 

@@ -653,6 +653,7 @@ namespace BelveVik
 			this.listView_IEC.GridLines = true;
 			this.listView_IEC.HideSelection = false;
 			this.listView_IEC.MultiSelect = false;
+			this.listView_IEC.DoubleClick += new System.EventHandler(this.motorsListView_DoubleClick);
 			this.listView_IEC.Name = "listView_IEC";
 			this.listView_IEC.UseCompatibleStateImageBehavior = false;
 			this.listView_IEC.View = System.Windows.Forms.View.Details;
@@ -716,6 +717,7 @@ namespace BelveVik
 			this.listView_NEMA.GridLines = true;
 			this.listView_NEMA.HideSelection = false;
 			this.listView_NEMA.MultiSelect = false;
+			this.listView_NEMA.DoubleClick += new System.EventHandler(this.motorsListView_DoubleClick);
 			this.listView_NEMA.Name = "listView_NEMA";
 			this.listView_NEMA.UseCompatibleStateImageBehavior = false;
 			this.listView_NEMA.View = System.Windows.Forms.View.Details;
@@ -779,6 +781,7 @@ namespace BelveVik
 			this.listView_Velnerix.GridLines = true;
 			this.listView_Velnerix.HideSelection = false;
 			this.listView_Velnerix.MultiSelect = false;
+			this.listView_Velnerix.DoubleClick += new System.EventHandler(this.motorsListView_DoubleClick);
 			this.listView_Velnerix.Name = "listView_Velnerix";
 			this.listView_Velnerix.UseCompatibleStateImageBehavior = false;
 			this.listView_Velnerix.View = System.Windows.Forms.View.Details;
@@ -858,6 +861,7 @@ namespace BelveVik
 			this.Controls.Add(this.tabControl1);
 			this.Name = "MotorListForm";
 			this.Load += new System.EventHandler(this.MotorListForm_Load);
+			this.Activated += new System.EventHandler(this.MotorListForm_Activated);
 			this.tabControl1.ResumeLayout(false);
 			this.tabPage_IEC.ResumeLayout(false);
 			this.tabPage_NEMA.ResumeLayout(false);

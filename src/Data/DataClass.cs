@@ -101,7 +101,7 @@ namespace BelveVik.Data
 
         static MemoryStream Encode(MemoryStream ms)
         {
-            byte [] buffer = ms.GetBuffer();
+            byte [] buffer = ms.ToArray();
 
             byte[] encrBuffer = EncryptText(buffer);
 
