@@ -42,6 +42,26 @@ namespace BelveVik
         {
             get { return this.typeOfLoadDataSoruce; }
         }
+
+        /// <summary>
+        /// The load data hold no version number: the newest Updated date of the load types stands
+        /// for it.
+        /// </summary>
+        public string Version
+        {
+            get
+            {
+                DateTime updated = DateTime.MinValue;
+                foreach (TypeOfLoadType bClass in this.loadList.TypeOfLoadList)
+                {
+                    if (bClass.Updated > updated)
+                    {
+                        updated = bClass.Updated;
+                    }
+                }
+                return updated.ToString("yyyy-MM-dd");
+            }
+        }
        
         /// <summary>
         /// Built by plain concatenation, so GetDbPath must end in a separator. Field initializers

@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using BelveVik.Properties;
+using Xunit;
+
+namespace BelveVik.Tests
+{
+    /// <summary>
+    /// Save, open, new project and the unit switch, through the main window's handlers.
+    /// </summary>
+    public class ProjectTests : IDisposable
+    {
+        readonly string file = Path.Combine(Path.GetTempPath(), "belvevik-test.ppx");
+        MainForm form = new MainForm(new string[0]);
+
+        public void Dispose()
+        {
+            form.Dispose();
+            File.Delete(file);
+            if (Settings.Default.ApplicationNEMAMetrics)
+            {
+                Settings.Default.ApplicationNEMAMetrics = false;
+                Settings.Default.Save();
+            }
+            ProjectClass.NEMASelected = false;
+        }
+
+        T Get<T>(string field)
+        {
+            return Ui.Get<T>(form, field);
+        }
+
+        void ChooseLastCatalogueMotor()
+        {
+            Ui.OnDialog(f =>
+            {
+                ListView list = Ui.Get<ListView>(f, "listView_IEC");
+                list.Items[list.Items.Count - 1].Selected = true;
+                Ui.Click(f, "okButton_IEC_Click");
+            });
+            Ui.Click(form, "SelectMotorButtonClick");
+        }
+
+        string[] Inputs()
+        {
+            return new string[] { Get<ComboBox>("mainVoltageComboBox").Text, Get<TextBox>("ratedPowerTextBox").Text,
+                Get<ComboBox>("typeOfLoadComboBox").SelectedIndex.ToString(), Get<TextBox>("typeDesignationTextBox").Text,
+                Get<TextBox>("startsPerHourTextBox").Text, Get<ComboBox>("noOfPolesComboBox").Text };
+        }
+
+        [Fact]
+        public void SavedProjectComesBackAfterNewAndAsStartArgument()
+        {
+            Get<ComboBox>("mainVoltageComboBox").SelectedItem = "690";
+            Get<ComboBox>("typeOfLoadComboBox").SelectedIndex = 2;
+            ChooseLastCatalogueMotor();
+            Get<CheckBox>("startsPerHourCheckBox").Checked = true;
+            Get<TextBox>("startsPerHourTextBox").Text = "20";
+            string[] saved = Inputs();
+            Ui.Call(form, "SaveProject", file);
+
+            Ui.Click(form, "NewProjectToolStripMenuItemClick");
+            Assert.NotEqual(saved, Inputs());
+            Ui.Call(form, "LoadProject", file);
+            Assert.Equal(saved, Inputs());
+
+            form.Dispose();
+            form = new MainForm(new string[] { file });
+            Assert.Equal(saved, Inputs());
+        }
+
+        [Fact]
+        public void NewProjectReturnsToTheDefaults()
+        {
+            string[] defaults = Inputs();
+            Get<TextBox>("ratedPowerTextBox").Text = "55";
+            Get<ComboBox>("typeOfLoadComboBox").SelectedIndex = 3;
+
+            Ui.Click(form, "NewProjectToolStripMenuItemClick");
+
+            Assert.Equal(defaults, Inputs());
+            Assert.Equal(11.0, Get<MotorClass>("motors").SelectedMotor.MotorData.RtdPower);
+        }
+
+        [Fact]
+        public void ImperialUnitsSwitchAndAreKeptForTheNextStart()
+        {
+            Ui.OnDialog(f => f.DialogResult = DialogResult.OK);
+            Ui.Click(form, "ImperialToolStripMenuItemClick");
+
+            Assert.Contains("[hp]", Get<Label>("ratedPowerLabel").Text);
+            Assert.Equal("60", Get<ComboBox>("frequencyComboBox").Text);
+            form.Dispose();
+            form = new MainForm(new string[0]);
+            Assert.True(ProjectClass.NEMASelected);
+            Assert.Contains("[hp]", Get<Label>("ratedPowerLabel").Text);
+
+            Ui.OnDialog(f => f.DialogResult = DialogResult.OK);
+            Ui.Click(form, "SiToolStripMenuItemClick");
+            Assert.Contains("[kW]", Get<Label>("ratedPowerLabel").Text);
+            Assert.False(Settings.Default.ApplicationNEMAMetrics);
+        }
+    }
+}
