@@ -29,6 +29,7 @@ namespace BelveVik.Tests
 
         void GoTo(string tab)
         {
+            form.Show();
             Get<ComboBox>("typeOfLoadComboBox").SelectedIndex = 1;
             Get<TabControl>("mainTabControl").SelectedTab = Get<TabPage>(tab);
         }
@@ -83,7 +84,8 @@ namespace BelveVik.Tests
             Assert.True(Get<TextBox>("ratedPowerTextBox").ReadOnly);
 
             Ui.Click(form, "ResetToDefaultButtonClick");
-            Assert.Equal(11.0, Motors.SelectedMotor.MotorData.RtdPower);
+            Assert.Equal("", Get<TextBox>("manufacturerTextBox").Text);
+            Assert.True(Motors.IsDefaultMotorSelected);
             Assert.False(Get<TextBox>("ratedPowerTextBox").ReadOnly);
         }
 
