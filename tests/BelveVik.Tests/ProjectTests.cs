@@ -18,12 +18,7 @@ namespace BelveVik.Tests
         {
             form.Dispose();
             File.Delete(file);
-            if (Settings.Default.ApplicationNEMAMetrics)
-            {
-                Settings.Default.ApplicationNEMAMetrics = false;
-                Settings.Default.Save();
-            }
-            ProjectClass.NEMASelected = false;
+            Ui.BackToSI();
         }
 
         T Get<T>(string field)
@@ -67,6 +62,23 @@ namespace BelveVik.Tests
 
             form.Dispose();
             form = new MainForm(new string[] { file });
+            Assert.Equal(saved, Inputs());
+        }
+
+        [Fact]
+        public void ImperialProjectComesBack()
+        {
+            string ppi = Path.ChangeExtension(file, ".ppi");
+            Ui.OnDialog(f => f.DialogResult = DialogResult.OK);
+            Ui.Click(form, "ImperialToolStripMenuItemClick");
+            Get<TextBox>("ratedPowerTextBox").Text = "30";
+            Get<ComboBox>("typeOfLoadComboBox").SelectedIndex = 2;
+            string[] saved = Inputs();
+            Ui.Call(form, "SaveProject", ppi);
+
+            Ui.Click(form, "NewProjectToolStripMenuItemClick");
+            Ui.Call(form, "LoadProject", ppi);
+            File.Delete(ppi);
             Assert.Equal(saved, Inputs());
         }
 

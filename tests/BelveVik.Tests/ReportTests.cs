@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using BelveVik.Properties;
 using Microsoft.Office.Interop.Word;
 using Xunit;
 
@@ -17,12 +16,7 @@ namespace BelveVik.Tests
         public void Dispose()
         {
             form.Dispose();
-            if (Settings.Default.ApplicationNEMAMetrics)
-            {
-                Settings.Default.ApplicationNEMAMetrics = false;
-                Settings.Default.Save();
-            }
-            ProjectClass.NEMASelected = false;
+            Ui.BackToSI();
         }
 
         T Get<T>(string field)

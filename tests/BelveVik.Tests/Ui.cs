@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using BelveVik.Properties;
 using Xunit;
 
 // The program keeps its project in static state (ProjectClass), so tests run one at a time.
@@ -38,6 +39,19 @@ namespace BelveVik.Tests
         public static void Click(object o, string handler)
         {
             Call(o, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Puts back the SI units of the program's start after a test that switched to Imperial.
+        /// </summary>
+        public static void BackToSI()
+        {
+            if (Settings.Default.ApplicationNEMAMetrics)
+            {
+                Settings.Default.ApplicationNEMAMetrics = false;
+                Settings.Default.Save();
+            }
+            ProjectClass.NEMASelected = false;
         }
 
         /// <summary>
