@@ -143,6 +143,16 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void HelpNamesTheHelpFileBesideTheProgram()
+        {
+            // Mono starts the viewer named here with the help file; "true" shows nothing.
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", "true");
+            Ui.Click(form, "HelpButtonClick");
+
+            Assert.True(System.IO.File.Exists(Get<HelpProvider>("HelpProvider").HelpNamespace));
+        }
+
+        [Fact]
         public void ExitClosesTheProgram()
         {
             form.Show();
