@@ -2703,7 +2703,7 @@ namespace BelveVik
             // replace the selected motor object. Written earlier, the data would be lost.
             motors.SelectedMotor.MotorData.RtdIn400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdIn400;
             motors.SelectedMotor.MotorData.RtdIst400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdIst400;
-            motors.SelectedMotor.MotorData.RtdSpeed400 = MotorClass.GetMotorSpeed(tmpProjectClass.SelectedMotor.MotorProperties.RtdSpeed400);
+            motors.SelectedMotor.MotorData.RtdSpeed400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdSpeed400;
             motors.SelectedMotor.MotorData.RtdTmax400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdTmax400;
             motors.SelectedMotor.MotorData.RtdTst400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdTst400;
             motors.SelectedMotor.MotorData.RtdTn = tmpProjectClass.SelectedMotor.MotorProperties.RtdTn;

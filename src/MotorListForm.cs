@@ -717,7 +717,7 @@ namespace BelveVik
 			this.listView_NEMA.GridLines = true;
 			this.listView_NEMA.HideSelection = false;
 			this.listView_NEMA.MultiSelect = false;
-			this.listView_NEMA.DoubleClick += new System.EventHandler(this.motorsListView_DoubleClick);
+			this.listView_NEMA.DoubleClick += new System.EventHandler(this.okButton_NEMA_Click);
 			this.listView_NEMA.Name = "listView_NEMA";
 			this.listView_NEMA.UseCompatibleStateImageBehavior = false;
 			this.listView_NEMA.View = System.Windows.Forms.View.Details;
@@ -781,7 +781,7 @@ namespace BelveVik
 			this.listView_Velnerix.GridLines = true;
 			this.listView_Velnerix.HideSelection = false;
 			this.listView_Velnerix.MultiSelect = false;
-			this.listView_Velnerix.DoubleClick += new System.EventHandler(this.motorsListView_DoubleClick);
+			this.listView_Velnerix.DoubleClick += new System.EventHandler(this.okButton_Velnerix_Click);
 			this.listView_Velnerix.Name = "listView_Velnerix";
 			this.listView_Velnerix.UseCompatibleStateImageBehavior = false;
 			this.listView_Velnerix.View = System.Windows.Forms.View.Details;

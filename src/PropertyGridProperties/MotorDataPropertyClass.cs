@@ -246,8 +246,7 @@ namespace BelveVik.PropertyGridProperties
     {
       MotorDataPropertiesType motorData = this.motor.MotorData;
 
-      // For a saved project, names come from the project, the starting current is rounded, and the
-      // speed is used without the 60 Hz conversion.
+      // For a saved project, names come from the project and the starting current is rounded.
       if (ProjectClass.OpenSavedProject)
       {
         this.manufacturer = this.projType.MotorManufacturer;
@@ -270,7 +269,7 @@ namespace BelveVik.PropertyGridProperties
         }
         this.relativeStartingTorque = motorData.RtdTst400;
         this.relativeMaximumTorque = motorData.RtdTmax400;
-        this.ratedSpeed = motorData.RtdSpeed400;
+        this.ratedSpeed = MotorClass.GetMotorSpeed(motorData.RtdSpeed400);
         this.relativeStartingCurrent = Math.Round(motorData.RtdIst400, 1);
         this.motorTorqueTypeCurve = motorData.Tcode;
         this.slip = GetMotorSlip(this.ratedSpeed, motorData.Poles);

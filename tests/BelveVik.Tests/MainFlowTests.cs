@@ -89,6 +89,28 @@ namespace BelveVik.Tests
             Assert.False(Get<TextBox>("ratedPowerTextBox").ReadOnly);
         }
 
+        [Theory]
+        [InlineData("listView_NEMA")]
+        [InlineData("listView_Velnerix")]
+        public void DoubleClickedRowOfEachCatalogueIsChosen(string listName)
+        {
+            form.Show();
+            string chosen = null;
+            Ui.OnDialog(f =>
+            {
+                ListView list = Ui.Get<ListView>(f, listName);
+                Ui.Get<TabControl>(f, "tabControl1").SelectedTab = (TabPage)list.Parent;
+                ListViewItem item = list.Items[list.Items.Count - 1];
+                chosen = item.SubItems[1].Text;
+                item.Selected = true;
+                Ui.Call(list, "OnDoubleClick", EventArgs.Empty);
+            });
+            Ui.Click(form, "SelectMotorButtonClick");
+
+            Assert.Equal(chosen, Get<TextBox>("typeDesignationTextBox").Text);
+            Assert.Equal(Motors.SelectedMotor.Manufacturer, Get<TextBox>("manufacturerTextBox").Text);
+        }
+
         [Fact]
         public void CalculationTabShowsStartingCurrentAndTime()
         {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using BelveVik.Properties;
+using BelveVik.PropertyGridProperties;
 using Xunit;
 
 namespace BelveVik.Tests
@@ -80,6 +81,46 @@ namespace BelveVik.Tests
             Ui.Call(form, "LoadProject", ppi);
             File.Delete(ppi);
             Assert.Equal(saved, Inputs());
+        }
+
+        /// <summary>
+        /// The minimum starting time and the Edit motor grid's rated speed.
+        /// </summary>
+        string[] StartingTimeAndSpeed()
+        {
+            TabControl tabs = Get<TabControl>("mainTabControl");
+            tabs.SelectedTab = Get<TabPage>("calcTabPage");
+            string time = Get<Label>("minimumStartingTimeLabel").Text;
+            tabs.SelectedTab = Get<TabPage>("inputTabPage");
+            string speed = null;
+            Ui.OnDialog(f =>
+            {
+                speed = ((MotorDataPropertyClass)Ui.Get<PropertyGrid>(f, "motorDataPropertyGrid").SelectedObject).RatedSpeed.ToString();
+                f.Close();
+            });
+            Ui.Click(form, "EditMotorButtonClick");
+            return new string[] { time, speed };
+        }
+
+        [Fact]
+        public void SixtyHertzProjectKeepsItsMotorSpeedThroughTwoSavesAndOpens()
+        {
+            form.Show();
+            Get<ComboBox>("mainVoltageComboBox").SelectedItem = "480";
+            Get<ComboBox>("frequencyComboBox").Text = "60";
+            Get<ComboBox>("noOfPolesComboBox").Text = "2";
+            Get<TextBox>("ratedPowerTextBox").Text = "30";
+            Get<ComboBox>("typeOfLoadComboBox").SelectedIndex = 2;
+            ChooseLastCatalogueMotor();
+            string[] saved = StartingTimeAndSpeed();
+
+            for (int i = 0; i < 2; i++)
+            {
+                Ui.Call(form, "SaveProject", file);
+                Ui.Click(form, "NewProjectToolStripMenuItemClick");
+                Ui.Call(form, "LoadProject", file);
+                Assert.Equal(saved, StartingTimeAndSpeed());
+            }
         }
 
         [Fact]
