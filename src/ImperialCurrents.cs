@@ -701,9 +701,9 @@ namespace BelveVik
                 if (s != null)
                 {
                     // checkClosestSSPower returns only the current text, so the row is found again
-                    // by substring search. If st1 contains that text anywhere, st1's fields are
-                    // returned; otherwise st2's are.
-                    if (st1.Contains(s))
+                    // by comparing it with st1's current field: st1's fields are returned on a
+                    // match, otherwise st2's.
+                    if (st1.Split(',')[2] == s)
                         str = st1.Split(',');
                     else
                         str = st2.Split(',');
@@ -741,10 +741,10 @@ namespace BelveVik
                 s = ImperialCurrents.checkClosestSSPower(power, st1, st2);
                 if (s != null)
                 {
-                    // The matching row is found again by substring search for the returned current
-                    // in st1, falling back to st2. Three fields come back: power, model, rated
-                    // current.
-                    if (st1.Contains(s))
+                    // The matching row is found again by comparing the returned current with st1's
+                    // current field, falling back to st2. Three fields come back: power, model,
+                    // rated current.
+                    if (st1.Split(',')[2] == s)
                         s2eds = st1.Split(',');
                     else
                         s2eds = st2.Split(',');

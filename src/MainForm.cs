@@ -679,7 +679,8 @@ namespace BelveVik
         {
             string tmpModus = loadShaftTextBox.Text;
 
-            if (ProjectClass.NEMASelected)
+            // Text that is no number (such as an emptied box) is not converted and gives no value.
+            if (ProjectClass.NEMASelected && ProjectClass.ToNullableDouble(tmpModus) != null)
             {
                 tmpModus = MetricConversion.ConvertLbftToKgm(Convert.ToDouble(tmpModus));
                 ProjectClass.LoadShaft = ProjectClass.ToNullableDouble(tmpModus);
@@ -758,6 +759,7 @@ namespace BelveVik
             }
             MotorListForm mtl = new MotorListForm(motors, manufacturerTextBox.Text, typeDesignationTextBox.Text,nemaMotors,velnerixMotors);
             DialogResult result = mtl.ShowDialog();
+            mtl.Dispose();
 
             if (result == DialogResult.OK)
             {
@@ -1126,7 +1128,7 @@ namespace BelveVik
                         string tmpModus = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
                         absoluteTorqueTextBox.Text = tmpModus;
                         tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                        relativeTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Convert.ToDouble(tmpModus));
+                        relativeTorqueTextBox.Text = tmpModus;
                     }
                     else
                     {
@@ -1163,7 +1165,7 @@ namespace BelveVik
                     string tmpModus = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
                     absoluteTorqueTextBox.Text = tmpModus;
                     tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                    relativeTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Convert.ToDouble(tmpModus));
+                    relativeTorqueTextBox.Text = tmpModus;
                 }
                 else
                 {
@@ -1243,7 +1245,7 @@ namespace BelveVik
                 string tmpModus = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
                 absoluteTorqueTextBox.Text = tmpModus;
                 tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                relativeTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Convert.ToDouble(tmpModus));
+                relativeTorqueTextBox.Text = tmpModus;
             }
             else
             {
@@ -1549,9 +1551,9 @@ namespace BelveVik
         void RelativeTorqueTextBoxTextChanged(object sender, EventArgs e)
         {
             string tmpValue = relativeTorqueTextBox.Text;
+            // The relative torque is a ratio, the same in both unit systems.
             if (ProjectClass.NEMASelected)
             {
-                tmpValue = MetricConversion.ConvertLbftToNm(Convert.ToDouble(tmpValue));
                 ProjectClass.RelativeStartingTorque = ProjectClass.ToNullableDouble(tmpValue);
             }
             else
@@ -1572,9 +1574,7 @@ namespace BelveVik
 
             if (ProjectClass.NEMASelected)
             {
-                double test = Convert.ToDouble(relativeTorqueTextBox.Text);
-                string C = MetricConversion.ConvertLbftToNm(test);
-                tmpRelativeStartingTorque = ProjectClass.ToNullableDouble(C);
+                tmpRelativeStartingTorque = ProjectClass.ToNullableDouble(relativeTorqueTextBox.Text);
             }
             else
             {
@@ -1634,7 +1634,7 @@ namespace BelveVik
                     tmpModus = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
                     absoluteTorqueTextBox.Text = tmpModus;
                     tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                    relativeTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Convert.ToDouble(tmpModus));
+                    relativeTorqueTextBox.Text = tmpModus;
                 }
                 else
                 {
@@ -1741,7 +1741,7 @@ namespace BelveVik
                 if (ProjectClass.NEMASelected)
                 {
                     tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                    relativeTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Convert.ToDouble(tmpModus));
+                    relativeTorqueTextBox.Text = tmpModus;
                 }
                 else
                 {
@@ -1923,7 +1923,7 @@ namespace BelveVik
                         }
                     }
                 }
-                createReportButton.Enabled = true;
+                createReportButton.Enabled = softStarterTypeDesignationTextBox.Text != "";
             }
             else
             {
@@ -2008,8 +2008,9 @@ namespace BelveVik
                 ReportClass report = new ReportClass(selectedaSoftStarter, motors, velnerixMotors, loads, supplyVoltageComboBox.Text, languageCode, softStarterTypeDesignationTextBox.Text, softStarterOrderCodeTextBox.Text, loadName);
                 report.ShowReport();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -2492,7 +2493,6 @@ namespace BelveVik
             {
                 return;
             }
-            this.workingProjectFileName = fileName;
 
             ProjectType tmpProjectClass = new ProjectType();
 
@@ -2502,15 +2502,13 @@ namespace BelveVik
                 // A file that cannot be read ends the load silently, before any input control is
                 // touched.
                 tmpProjectClass = (ProjectType)tmpProjectData.ReadData(tmpProjectClass, fileName);
-
-                editProjectType = tmpProjectClass;
             }
             catch
             {
                 return;
             }
             // An Imperial project file switches the application to Imperial units after a warning
-            if (this.workingProjectFileName.EndsWith(".ppi") == true && ProjectClass.NEMASelected == false)
+            if (fileName.EndsWith(".ppi") == true && ProjectClass.NEMASelected == false)
             {
                 DialogResult result = MessageBox.Show(MainFormTexts.InputTab_ImperialValues, MainFormTexts.InputTab_MsgWarning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                 if (result == DialogResult.OK)
@@ -2531,7 +2529,7 @@ namespace BelveVik
             }
             // An SI project file switches the application to SI units after a warning
             
-            else if (this.workingProjectFileName.EndsWith(".ppx") == true && ProjectClass.NEMASelected == true)
+            else if (fileName.EndsWith(".ppx") == true && ProjectClass.NEMASelected == true)
             {
                 DialogResult result = MessageBox.Show(MainFormTexts.InputTab_SIValues, MainFormTexts.InputTab_MsgWarning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                 if (result == DialogResult.OK)
@@ -2550,6 +2548,10 @@ namespace BelveVik
                     return;
                 }
             }
+
+            // Only a project that is read and accepted becomes the working file.
+            this.workingProjectFileName = fileName;
+            editProjectType = tmpProjectClass;
 
             this.manufacturerTextBox.Visible = false;
             this.manufacturerLabel.Visible = false;

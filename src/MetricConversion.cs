@@ -18,8 +18,8 @@ namespace BelveVik
         public static string ConvertDegreeToF(int strTemp)
         {
             intAmbientTemp = strTemp;
-            // Integer arithmetic truncates: 21 °C gives 189 / 5 = 37, then 69, not 69.8.
-            return (((9 * intAmbientTemp / 5) + 32).ToString());
+            // Rounded to whole degrees, as the callers parse an integer: 21 °C gives 69.8, shown as 70.
+            return (Convert.ToInt32((9 * intAmbientTemp / 5.0) + 32).ToString());
         }
 
         public static string ConvertMeterToFeet(int strAltitude)
@@ -47,8 +47,8 @@ namespace BelveVik
         public static string ConvertFahreinToD(int strTemp)
         {
             intAmbientTemp = strTemp;
-            // Integer arithmetic truncates: 70 °F gives 190 / 9 = 21.
-            return ((5 * (intAmbientTemp - 32) / 9).ToString());
+            // Rounded to whole degrees, as the callers parse an integer: 70 °F gives 21.1, shown as 21.
+            return (Convert.ToInt32(5 * (intAmbientTemp - 32) / 9.0).ToString());
         }
 
         public static string ConvertFeetToMeter(int strAltitude)

@@ -257,9 +257,9 @@ namespace BelveVik
     /// </summary>   
     private void cancelButton_Click(object sender, EventArgs e)
     {
-      // For other motors, edits already assigned in PropertyValueChanged stay selected after
-      // Cancel.
-      if (this.motors.IsDefaultMotorSelected)
+      // For other motors, the untouched clone is put back once PropertyValueChanged has made the
+      // edited one the selected motor.
+      if (this.motors.IsDefaultMotorSelected || this.motors.SelectedMotor == this.copiedMotor)
       {
         this.motors.SelectedMotor = this.defaultSelectedMotor;
       }

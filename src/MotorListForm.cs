@@ -385,6 +385,12 @@ namespace BelveVik
 		{
 			this.DialogResult = DialogResult.OK;
 			this.GetSelectedNEMAMotor();
+			// With no row chosen the form is already closed; nothing is copied.
+			if (this.listView_NEMA.SelectedItems.Count == 0)
+			{
+				this.DialogResult = DialogResult.Cancel;
+				return;
+			}
 			// Catalogue data is copied only for 8 poles or fewer. Above that the project motor is
 			// left untouched and NoMotorData is set instead.
 			if (ProjectClass.NumberOfPoles.Value <= 8)
@@ -467,6 +473,11 @@ namespace BelveVik
 		{
 			this.DialogResult = DialogResult.OK;
 			this.GetSelectedVelnerixMotor();
+			if (this.listView_Velnerix.SelectedItems.Count == 0)
+			{
+				this.DialogResult = DialogResult.Cancel;
+				return;
+			}
 
 			if (ProjectClass.NumberOfPoles.Value <= 8)
 			{

@@ -441,7 +441,7 @@ namespace BelveVik
                 return;
             }
             //calculate ratio between current at 87% voltage and 50Hz
-            double factor = selectedMotor.MotorProperties.RtdIst400 / (dol2725[0] / 100);
+            double factor = selectedMotor.MotorProperties.RtdIst400 / (dol2725[0] / 100.0);
             CurrentDOLAbsValues.Clear();
             CurrentDOLRelValues.Clear();
 
@@ -556,7 +556,7 @@ namespace BelveVik
         {
             if (!ProjectClass.PowerInService.HasValue || !ProjectClass.Frequency.HasValue || 
                 !ProjectClass.MainVoltage.HasValue || !ProjectClass.Uini.HasValue || 
-                !ProjectClass.StartRamp.HasValue)
+                !ProjectClass.StartRamp.HasValue || !ProjectClass.MotorShaft.HasValue)
             {
                 return;
             }

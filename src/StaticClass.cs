@@ -117,7 +117,7 @@ namespace BelveVik
             }
             else if (basenum - (int)basenum == 0 && Math.Abs(exponent) <= Int32.MaxValue)   //Check about apparent overflow
             {
-                return Math.Pow(basenum, (int)Math.Truncate(exponent));
+                return Math.Pow(basenum, exponent);
             }
             else    // f(x) = e^(ln(f(x)))
             {

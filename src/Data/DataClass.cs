@@ -40,7 +40,7 @@ namespace BelveVik.Data
         /// <returns></returns>
         public static object DeepCopy(object data)
         {
-            string fileName = @"C:\temp\slask";
+            string fileName = Path.GetTempFileName();
             
             System.Xml.Serialization.XmlSerializer xml = new System.Xml.Serialization.XmlSerializer(data.GetType());
             System.IO.MemoryStream ms1 = new MemoryStream();
@@ -224,7 +224,7 @@ namespace BelveVik.Data
             string oFName, outputFile;
             int index;
 
-            index = fname.IndexOf(".");
+            index = fname.Length - Path.GetExtension(fname).Length;
             oFName = fname.Substring(0, index).TrimEnd(new char[] { });
             outputFile = oFName + "k.csv";
 
@@ -240,13 +240,15 @@ namespace BelveVik.Data
             ICryptoTransform t = provider.CreateDecryptor(rgbKey, IV);
             CryptoStream crypt = new CryptoStream(fs, t, CryptoStreamMode.Read);
 
-            StreamWriter writer = new StreamWriter(outputFile);
-
-            
-            string text = new StreamReader(crypt).ReadToEnd();
+            // Disposing the reader closes the crypto stream and the file with it.
+            using (StreamReader reader = new StreamReader(crypt))
+            using (StreamWriter writer = new StreamWriter(outputFile))
+            {
+            string text = reader.ReadToEnd();
             writer.Write(text);
             writer.Flush();
             writer.Close();
+            }
         }
 
         private static string EncryptText(string textToEncrypt)

@@ -68,7 +68,10 @@ namespace BelveVik.Graphics
                 // exception is dropped and only this line is skipped.
                 if (ex.GetType() == typeof(OverflowException))
                 {
-                    g.DrawString(PMSG.MotorDataFormTexts.Input_InvalidInput, new Font("Arial", 12.0F), Brushes.Red, new PointF(20, 20));
+                    using (Font font = new Font("Arial", 12.0F))
+                    {
+                        g.DrawString(PMSG.MotorDataFormTexts.Input_InvalidInput, font, Brushes.Red, new PointF(20, 20));
+                    }
                 }
             }
             

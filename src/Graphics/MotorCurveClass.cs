@@ -58,6 +58,10 @@ namespace BelveVik.Graphics
                 this.crossXpen.DashStyle = DashStyle.Custom;
                 this.crossXpen.DashPattern = new float[] { 5, 3 };
             }
+            else
+            {
+                this.crossXpen.DashStyle = DashStyle.Solid;
+            }
             this.lines.AddLine("CROSS-X LINE", lineP1, lineP2, this.crossXpen);
 
             this.Refresh();
@@ -263,9 +267,8 @@ namespace BelveVik.Graphics
 
         internal void ShowMessage(string text)
         {
-            // The key includes the text, so different messages are shown side by side at the same
-            // place.
-            this.texts.AddText("MESSAGE: " + text, text, new Point(40, 40), Brushes.Red);
+            // One key for every message, so a new message replaces the one shown.
+            this.texts.AddText("MESSAGE", text, new Point(40, 40), Brushes.Red);
         }
     }
 }

@@ -158,6 +158,7 @@ namespace BelveVik.PropertyGridProperties
       set
       {
         numberOfPoles = Convert.ToInt32(value);
+        slip = GetMotorSlip(ratedSpeed, numberOfPoles);
         Update();
       }
     }
@@ -169,12 +170,14 @@ namespace BelveVik.PropertyGridProperties
       set
       {
         ratedSpeed = value;
+        slip = GetMotorSlip(ratedSpeed, numberOfPoles);
         Update();
       }
     }
 
     /// <summary>
-    /// Slip is derived from speed and poles and never written to the motor.
+    /// Slip is derived from speed and poles, set again when either changes, and never written to
+    /// the motor.
     /// </summary>
     [PropertyOrder(11)]
     [ReadOnly(true)]

@@ -85,14 +85,15 @@ namespace BelveVik.Report
         }
 
         /// <summary>
-        /// Closes every document in this Word instance without saving. The template path read here
-        /// is not used.
+        /// Closes every document in this Word instance without saving and quits Word. The template
+        /// path read here is not used.
         /// </summary>
         public void CloseReport()
         {
             string CkeckFile = System.Windows.Forms.Application.StartupPath + "\\" + Settings.Default.ReportTemplateFullPath;
             object SaveChanges = WdSaveOptions.wdDoNotSaveChanges;
             this.word.Documents.Close(ref SaveChanges, ref this.missingValue, ref this.missingValue);
+            this.word.Quit(ref SaveChanges, ref this.missingValue, ref this.missingValue);
         }
 
         /// <summary>
@@ -150,9 +151,9 @@ namespace BelveVik.Report
             this.SetBookmarkValue("Motor_RatedPower", dblVal);
             dblVal = Convert.ToDouble(MetricConversion.ConvertNmToLbft(selectedMotor.MotorData.RtdTn));
             this.SetBookmarkValue("Motor_RatedTorque", dblVal.ToString("0"));
-            dblVal = Convert.ToDouble(MetricConversion.ConvertNmToLbft(selectedMotor.MotorData.RtdTst400));
+            dblVal = selectedMotor.MotorData.RtdTst400;
             this.SetBookmarkValue("Motor_RelativeStartingTorque", dblVal.ToString("0.0"));
-            dblVal = Convert.ToDouble(MetricConversion.ConvertNmToLbft(selectedMotor.MotorData.RtdTmax400));
+            dblVal = selectedMotor.MotorData.RtdTmax400;
             this.SetBookmarkValue("Motor_RelativeMaximumTorque", dblVal.ToString("0.0"));
             dblVal = Convert.ToDouble(MetricConversion.ConvertKgmToLbft(selectedMotor.MotorData.Jrot));
             this.SetBookmarkValue("Motor_MomentOfInertia", dblVal);
@@ -242,17 +243,18 @@ namespace BelveVik.Report
             this.SetBookmarkValue("Motor_NumberOfPoles", selectedMotor.MotorData.Poles);
 
             // NEMA mode converts kW to hp, Nm to lbft and the moment of inertia with the imperial
-            // conversions; metric mode writes the stored values directly. For example, 100 Nm is
-            // about 73.8 lbft and is printed as "74".
+            // conversions; the relative torques are ratios and stay as they are. Metric mode writes
+            // the stored values directly. For example, 100 Nm is about 73.8 lbft and is printed as
+            // "74".
             if (ProjectClass.NEMASelected)
             {
                 dblVal = Convert.ToDouble(MetricConversion.ConvertKwToHp(selectedMotor.MotorData.RtdPower));
                 this.SetBookmarkValue("Motor_RatedPower", dblVal);
                 dblVal = Convert.ToDouble(MetricConversion.ConvertNmToLbft(selectedMotor.MotorData.RtdTn));
                 this.SetBookmarkValue("Motor_RatedTorque", dblVal.ToString("0"));
-                dblVal = Convert.ToDouble(MetricConversion.ConvertNmToLbft(selectedMotor.MotorData.RtdTst400));
+                dblVal = selectedMotor.MotorData.RtdTst400;
                 this.SetBookmarkValue("Motor_RelativeStartingTorque", dblVal.ToString("0.0"));
-                dblVal = Convert.ToDouble(MetricConversion.ConvertNmToLbft(selectedMotor.MotorData.RtdTmax400));
+                dblVal = selectedMotor.MotorData.RtdTmax400;
                 this.SetBookmarkValue("Motor_RelativeMaximumTorque", dblVal.ToString("0.0"));
                 dblVal = Convert.ToDouble(MetricConversion.ConvertKgmToLbft(selectedMotor.MotorData.Jrot));
                 this.SetBookmarkValue("Motor_MomentOfInertia", dblVal);
@@ -327,7 +329,7 @@ namespace BelveVik.Report
             {
                 dblVal = Convert.ToDouble(MetricConversion.ConvertNmToLbft(ProjectClass.AbsoluteStartingTorque.Value));
                 this.SetBookmarkValue("Calculated_StartingTorque", dblVal.ToString("0"));
-                dblVal = Convert.ToDouble(MetricConversion.ConvertNmToLbft(ProjectClass.RelativeStartingTorque.Value));
+                dblVal = ProjectClass.RelativeStartingTorque.Value;
                 this.SetBookmarkValue("Calculated_RelativeStartingTorque", dblVal.ToString("0.0"));
             }
             else
@@ -455,6 +457,8 @@ namespace BelveVik.Report
             bitMap = myoutputMotorCurveClass.PaintImage(bitMap, true);
             bitMap = myoutputLoadCurveClass.PaintImage(bitMap, false);
             SetBookmarkValue(this.bookmarkEOD, bitMap);
+            bitMap.Dispose();
+            myPanel.Dispose();
         }
 
         private void WriteCurrentCurve()
@@ -485,6 +489,8 @@ namespace BelveVik.Report
             Bitmap bitMap = new Bitmap(myPanel.Width, myPanel.Height);
             bitMap = myOutputCurrentCurveClass.PaintImage(bitMap, true);
             SetBookmarkValue(this.bookmarkEOD, bitMap);
+            bitMap.Dispose();
+            myPanel.Dispose();
         }
     }
 }

@@ -178,9 +178,10 @@ namespace BelveVik.Softstarter
 
             for (; indexPTA < tPTA.Length; indexPTA++)
             {
-                // Unlike the lookup in CalcTemperaturesClass, start times of 2 s or less do not
-                // stop at index 0; they run to the final index and yield zero area.
+                // As in the lookup in CalcTemperaturesClass, start times of 2 s or less stop at
+                // index 0.
                 if (indexPTA + 1 == tPTA.Length ||
+                    inputProperties.StartTime <= tPTA[indexPTA] ||
                     (inputProperties.StartTime > tPTA[indexPTA] && inputProperties.StartTime <= tPTA[indexPTA + 1]))
                 {
                     break;

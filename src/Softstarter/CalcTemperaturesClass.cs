@@ -80,7 +80,7 @@ namespace BelveVik.Softstarter
             // tail so that no stale values from an earlier starter remain.
             if (inputProperties.ByPassContactor)
             {
-                for (cnt = currentTime; cnt < CalcValues.TemperatureRise.Length; cnt++)
+                for (cnt = currentTime; cnt <= CalcValues.TemperatureRise.Length; cnt++)
                 {
                     calcValues.TemperatureRise[cnt - 1] = 0;
                 }

@@ -358,7 +358,10 @@ namespace BelveVik.Softstarter
                         {
                             // only linear interpolation to 20 secs!
                             if (inputProperties.StartTime > arrtMax[k] && inputProperties.StartTime <= arrtMax[k + 1])
+                            {
                                 k = k + 1;
+                                break;
+                            }
                         }
                     }
 

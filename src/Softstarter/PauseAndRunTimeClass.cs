@@ -71,9 +71,9 @@ namespace BelveVik.Softstarter
                 runTime = (cycleTime * inputProperties.OnFactor) - inputProperties.StartTime;
             }
 
-            // Recomputes the start count from the cycle time; this can round up above
-            // numberOfStarts when floating-point error is present.
-            maxNumberOfStarts = (int)Math.Ceiling(3600 / cycleTime);
+            // Recomputes the start count from the cycle time, rounded so that floating-point error
+            // does not add a start.
+            maxNumberOfStarts = (int)Math.Round(3600 / cycleTime);
         }
     }
 }

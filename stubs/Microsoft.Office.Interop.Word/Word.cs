@@ -30,6 +30,8 @@ namespace Microsoft.Office.Interop.Word
         bool Visible { get; set; }
 
         Documents Documents { get; }
+
+        void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument);
     }
 
     /// <summary>
@@ -44,6 +46,14 @@ namespace Microsoft.Office.Interop.Word
         public Documents Documents
         {
             get { return this.documents; }
+        }
+
+        /// <summary>
+        /// Ends the Word instance; the stand-in has no process to end and only says so.
+        /// </summary>
+        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
+        {
+            Console.WriteLine("Word: quit");
         }
     }
 

@@ -15,6 +15,9 @@ namespace BelveVik.Tests
         public void Dispose()
         {
             form.Dispose();
+            Ui.BackToSI();
+            // An emptied load shaft box leaves no value, which the next window's start needs.
+            ProjectClass.LoadShaft = 0.0;
         }
 
         T Get<T>(string field)
@@ -66,6 +69,20 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void ImperialInertiaAndTorqueBoxesCanBeEmptied()
+        {
+            Ui.OnDialog(f => f.DialogResult = DialogResult.OK);
+            Ui.Click(form, "ImperialToolStripMenuItemClick");
+            GoTo("calcTabPage");
+            Assert.NotEqual("", Get<TextBox>("relativeTorqueTextBox").Text);
+
+            Get<TextBox>("loadShaftTextBox").Text = "";
+            Get<TextBox>("relativeTorqueTextBox").Text = "";
+            Assert.Null(ProjectClass.LoadShaft);
+            Assert.Null(ProjectClass.RelativeStartingTorque);
+        }
+
+        [Fact]
         public void SelectedCatalogueMotorIsShownUntilReset()
         {
             string chosen = null;
@@ -109,6 +126,27 @@ namespace BelveVik.Tests
 
             Assert.Equal(chosen, Get<TextBox>("typeDesignationTextBox").Text);
             Assert.Equal(Motors.SelectedMotor.Manufacturer, Get<TextBox>("manufacturerTextBox").Text);
+        }
+
+        [Theory]
+        [InlineData("listView_NEMA", "okButton_NEMA_Click")]
+        [InlineData("listView_Velnerix", "okButton_Velnerix_Click")]
+        public void OkWithNoRowChosenKeepsTheMotor(string listName, string okHandler)
+        {
+            form.Show();
+            string type = Motors.SelectedMotor.TypeDesignation;
+            Ui.OnDialog(f =>
+            {
+                ListView list = Ui.Get<ListView>(f, listName);
+                Ui.Get<TabControl>(f, "tabControl1").SelectedTab = (TabPage)list.Parent;
+                list.SelectedItems.Clear();
+                Ui.Click(f, okHandler);
+            });
+            Ui.Click(form, "SelectMotorButtonClick");
+
+            Assert.Equal(type, Motors.SelectedMotor.TypeDesignation);
+            Assert.True(Motors.IsDefaultMotorSelected);
+            Assert.False(Get<TextBox>("ratedPowerTextBox").ReadOnly);
         }
 
         [Fact]

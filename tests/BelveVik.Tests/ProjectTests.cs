@@ -67,6 +67,25 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void UnreadableFileDoesNotBecomeTheFileSaveWritesTo()
+        {
+            string bad = Path.ChangeExtension(file, ".bad.ppx");
+            File.WriteAllText(bad, "no project");
+            Ui.Call(form, "SaveProject", file);
+            Ui.Call(form, "LoadProject", file);
+            Get<TextBox>("ratedPowerTextBox").Text = "30";
+
+            Ui.Call(form, "LoadProject", bad);
+            Ui.Click(form, "SaveToolStripMenuItemClick");
+            string kept = File.ReadAllText(bad);
+            File.Delete(bad);
+
+            Assert.Equal("no project", kept);
+            Ui.Call(form, "LoadProject", file);
+            Assert.Equal("30", Get<TextBox>("ratedPowerTextBox").Text);
+        }
+
+        [Fact]
         public void ImperialProjectComesBack()
         {
             string ppi = Path.ChangeExtension(file, ".ppi");

@@ -67,6 +67,35 @@ namespace BelveVik.Tests
         }
 
         [Fact]
+        public void CancelledEditLeavesTheCatalogueMotorAsItWas()
+        {
+            using (MainForm form = new MainForm(new string[0]))
+            {
+                Ui.OnDialog(f =>
+                {
+                    ListView list = Ui.Get<ListView>(f, "listView_IEC");
+                    list.Items[list.Items.Count - 1].Selected = true;
+                    Ui.Click(f, "okButton_IEC_Click");
+                });
+                Ui.Click(form, "SelectMotorButtonClick");
+                MotorClass motors = Ui.Get<MotorClass>(form, "motors");
+                double power = motors.SelectedMotor.MotorData.RtdPower;
+                OnDialog<MotorDataForm>(f =>
+                {
+                    Ui.Get<CheckBox>(f, "editManualCheckBox").Checked = true;
+                    object motorData = Ui.Get<PropertyGrid>(f, "motorDataPropertyGrid").SelectedObject;
+                    TypeDescriptor.GetProperties(motorData)["RatedPower"].SetValue(motorData, power + 5);
+                    Ui.Call(f, "motorDataPropertyGrid_PropertyValueChanged", null, null);
+                    Ui.Click(f, "cancelButton_Click");
+                });
+                Ui.Click(form, "EditMotorButtonClick");
+
+                Assert.False(motors.IsDefaultMotorSelected);
+                Assert.Equal(power, motors.SelectedMotor.MotorData.RtdPower);
+            }
+        }
+
+        [Fact]
         public void EditLoadCurveGridPointReachesTheUserEditedLoad()
         {
             using (MainForm form = new MainForm(new string[0]))

@@ -80,6 +80,11 @@ namespace BelveVik.Tests
             MotorClass motors = Get<MotorClass>("motors");
             Assert.Equal(Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower)).ToString(), Text(doc, "Motor_RatedPower"));
             Assert.Equal("60", Text(doc, "General_Frequency"));
+            // Relative torques are ratios, alike in both unit systems, on the report and on screen.
+            Assert.Equal(motors.SelectedMotor.MotorData.RtdTst400.ToString("0.0"), Text(doc, "Motor_RelativeStartingTorque"));
+            string ratio = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
+            Assert.Equal(ratio, Get<TextBox>("relativeTorqueTextBox").Text);
+            Assert.Equal(ratio, Text(doc, "Calculated_RelativeStartingTorque"));
             AssertStarterAndCharts(doc);
         }
     }

@@ -99,6 +99,59 @@ namespace BelveVik.Tests
             Assert.Equal("", InLine(starters, "PSTB").GetOrderCode());
         }
 
+        /// <summary>
+        /// Searches with the given motor current and starting time, as FillInputProperties passes
+        /// them (10 starts per hour), in the default SI project.
+        /// </summary>
+        static SoftStarterClass Search(double ratedCurrent, double startTime)
+        {
+            ProjectClass.NEMASelected = false;
+            ProjectClass.MainVoltage = 400;
+            SoftstarterInputPropertiesType input = new SoftstarterInputPropertiesType();
+            input.RatedCurrent = ratedCurrent;
+            input.RelativeStartingCurrent = 4.0;
+            input.StartTime = startTime;
+            input.NumberOfStarts = 10;
+            input.OnFactor = 0.5;
+            input.AmbientTemperature = 40;
+            input.Altitude = 1000;
+            input.MainVoltage = 400;
+            SoftStarterClass starters = new SoftStarterClass();
+            starters.Find(input);
+            return starters;
+        }
+
+        [Fact]
+        public void StartTimeIsLookedUpAtTheNextTableTime()
+        {
+            // 11 s lies between the table's 10 and 12.5 s: 27 A x 4 = 108 A fits PSTX30's 110.6 A
+            // at 12.5 s (not its 103.7 A at 15 s).
+            Assert.Equal("PSTX30-600-70", InLine(Search(27, 11), "PSTX").OutputProperties.TypeDesignation);
+            // A start of 2 s is looked up at the shortest table time too: no fewer starts per hour
+            // than at 2.5 s, but not the 120 that the calculation's cap stands for.
+            Assert.InRange(InLine(Search(22, 2), "PSR").OutputProperties.NumberOfStarts, InLine(Search(22, 2.5), "PSR").OutputProperties.NumberOfStarts, 119);
+        }
+
+        [Fact]
+        public void ImperialLookupsAndConversionsKeepTheirValues()
+        {
+            double ratedCurrent;
+            // 35 hp at 480 V lies between PSE45's 30 hp row and PSE60's 40 hp row, whose current
+            // "60" also stands in PSE45's model name.
+            Assert.Equal(new[] { "40", "PSE60-600-70", "60" }, ImperialCurrents.GetSoftstarterInlineCurrent("480", "PSE18-600-70", 35));
+            Assert.Equal("41", MetricConversion.ConvertFahreinToD(105));
+            Assert.Equal("70", MetricConversion.ConvertDegreeToF(21));
+            Assert.Equal(Math.Sqrt(2), StaticClass.MathPower(2, 0.5), 12);
+
+            // A missing input leaves the starting time as it is.
+            Search(11, out ratedCurrent);
+            ProjectClass.MotorShaft = null;
+            SelectedMotorClass motor = new MotorClass().FindMotor(4, 11);
+            double before = motor.StartingTime;
+            motor.CalcStartingTime(null);
+            Assert.Equal(before, motor.StartingTime);
+        }
+
         [Fact]
         public void MotorOfAFewHundredKilowattsFindsPSTB()
         {

@@ -75,7 +75,7 @@ namespace BelveVik.ResourceFiles.MainForm {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to warning: motor will now start.
+        ///   Looks up a localized string similar to warning: motor will not start.
         /// </summary>
         internal static string CalcTab_MotorWillNotStartWarning {
             get {
