@@ -336,6 +336,13 @@ namespace BelveVik
             this.typeDesignationTextBox.Visible = false;
             this.typeDesignationLabel.Visible = false;
             
+            // The load values come before the poles, whose handler looks the motor up only when
+            // every project value is set; a restarted window starts from the values the user left.
+            this.loadTorqueAtRatedSpeedTextBox.Text = "100";
+
+            this.loadShaftTextBox.Text = "0";
+            this.motorShaftTextBox.Text = "0";
+
             this.noOfPolesComboBox.Text = "4";
             this.noOfPolesComboBox.Enabled = true;
 
@@ -349,11 +356,6 @@ namespace BelveVik
             ratedPowerTextBox_Leave(ratedPowerTextBox, new EventArgs());
             this.resetToDefaultButton.Visible = false;
             
-            this.loadTorqueAtRatedSpeedTextBox.Text = "100";
-
-            this.loadShaftTextBox.Text = "0";
-            this.motorShaftTextBox.Text = "0";
-
             // DataSource must be cleared before Items can be emptied. The list is bound again only
             // after the motor exists.
             this.typeOfLoadComboBox.DataSource = null;
@@ -3111,6 +3113,8 @@ namespace BelveVik
             this.maxAltitudeTextBox.Text = "3281";
             this.loadShaftTextBox.Text = "0";
             this.motorShaftTextBox.Text = "0";
+            // Set before the poles, as in InitProject, for a window restarted in Imperial units.
+            this.loadTorqueAtRatedSpeedTextBox.Text = "100";
             ratedPowerTextBox.Text = "14" + strDecimal + "7";
             // The text write above stores a converted value. 11.0 kW is then set exactly, so the
             // motor lookup below uses that power.

@@ -16,8 +16,6 @@ namespace BelveVik.Tests
         {
             form.Dispose();
             Ui.BackToSI();
-            // An emptied load shaft box leaves no value, which the next window's start needs.
-            ProjectClass.LoadShaft = 0.0;
         }
 
         T Get<T>(string field)
@@ -68,18 +66,35 @@ namespace BelveVik.Tests
             Assert.True(letter.Handled);
         }
 
-        [Fact]
-        public void ImperialInertiaAndTorqueBoxesCanBeEmptied()
+        /// <summary>
+        /// Empties the load torque and inertia boxes and restarts the window as a language change
+        /// does (Program makes a new MainForm).
+        /// </summary>
+        MainForm EmptyLoadBoxesAndRestart()
         {
+            Get<TextBox>("loadTorqueAtRatedSpeedTextBox").Text = "";
+            Get<TextBox>("loadShaftTextBox").Text = "";
+            Assert.Null(ProjectClass.LoadShaft);
+            return new MainForm(new string[0]);
+        }
+
+        [Fact]
+        public void EmptiedBoxesLeaveNoValueAndTheWindowRestartsInEitherUnits()
+        {
+            GoTo("calcTabPage");
+            EmptyLoadBoxesAndRestart().Dispose();
+
             Ui.OnDialog(f => f.DialogResult = DialogResult.OK);
             Ui.Click(form, "ImperialToolStripMenuItemClick");
             GoTo("calcTabPage");
             Assert.NotEqual("", Get<TextBox>("relativeTorqueTextBox").Text);
-
-            Get<TextBox>("loadShaftTextBox").Text = "";
             Get<TextBox>("relativeTorqueTextBox").Text = "";
-            Assert.Null(ProjectClass.LoadShaft);
             Assert.Null(ProjectClass.RelativeStartingTorque);
+            using (MainForm restarted = EmptyLoadBoxesAndRestart())
+            {
+                Assert.Equal("100", Ui.Get<TextBox>(restarted, "loadTorqueAtRatedSpeedTextBox").Text);
+                Assert.Contains("[hp]", Ui.Get<Label>(restarted, "ratedPowerLabel").Text);
+            }
         }
 
         [Fact]
