@@ -54,20 +54,8 @@ namespace BelveVik.Tests
             motor.CalcStartingTime(load.LoadAbsValues);
             Assert.InRange(motor.StartingTime, 1.0, 30.0);
 
-            SoftstarterInputPropertiesType input = new SoftstarterInputPropertiesType();
-            input.RatedCurrent = motor.MotorData.RtdIn400;
-            input.RelativeStartingCurrent = (double)ProjectClass.RelativeStartingCurrent;
-            input.StartTime = motor.StartingTime;
-            input.NumberOfStarts = 10;
-            input.OnFactor = 0.5;
-            input.AmbientTemperature = 40;
-            input.Altitude = 1000;
-            input.MainVoltage = 400;
-
-            SoftStarterClass starters = new SoftStarterClass();
-            starters.Find(input);
-            ratedCurrent = input.RatedCurrent;
-            return starters;
+            ratedCurrent = motor.MotorData.RtdIn400;
+            return Search(ratedCurrent, motor.StartingTime);
         }
 
         /// <summary>
@@ -101,7 +89,7 @@ namespace BelveVik.Tests
 
         /// <summary>
         /// Searches with the given motor current and starting time, as FillInputProperties passes
-        /// them (10 starts per hour), in the default SI project.
+        /// them (relative starting current 4, 10 starts per hour), in the default SI project.
         /// </summary>
         static SoftStarterClass Search(double ratedCurrent, double startTime)
         {
