@@ -1554,14 +1554,7 @@ namespace BelveVik
         {
             string tmpValue = relativeTorqueTextBox.Text;
             // The relative torque is a ratio, the same in both unit systems.
-            if (ProjectClass.NEMASelected)
-            {
-                ProjectClass.RelativeStartingTorque = ProjectClass.ToNullableDouble(tmpValue);
-            }
-            else
-            {
-                ProjectClass.RelativeStartingTorque = ProjectClass.ToNullableDouble(tmpValue);
-            }
+            ProjectClass.RelativeStartingTorque = ProjectClass.ToNullableDouble(tmpValue);
 
             RelativeStartingTorqueChanged();
         }
@@ -1572,16 +1565,7 @@ namespace BelveVik
         /// </summary>
         private void RelativeStartingTorqueChanged()
         {
-            double? tmpRelativeStartingTorque = 0.0;
-
-            if (ProjectClass.NEMASelected)
-            {
-                tmpRelativeStartingTorque = ProjectClass.ToNullableDouble(relativeTorqueTextBox.Text);
-            }
-            else
-            {
-                tmpRelativeStartingTorque = ProjectClass.ToNullableDouble(relativeTorqueTextBox.Text);
-            }
+            double? tmpRelativeStartingTorque = ProjectClass.ToNullableDouble(relativeTorqueTextBox.Text);
 
             if ((relativeTorqueTextBox.Focused == true) && (tmpRelativeStartingTorque != null))
             {
