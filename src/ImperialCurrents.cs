@@ -569,28 +569,28 @@ namespace BelveVik
         /// </summary>
         public static string checkClosestMotorPower(double power, string s1, string s2)
         {
-            string[] spl1, spl2; string srqed1 = null, srqed2 = null; double led = 0, chd = 0;
+            string[] spl1, spl2; string powerText1 = null, powerText2 = null; double power1 = 0, power2 = 0;
             spl1 = s1.Split(',');
             spl2 = s2.Split(',');
 
-            srqed1 = spl1[0]; srqed1 = srqed1.Replace(".", strDecimal);
-            srqed2 = spl2[0]; srqed2 = srqed2.Replace(".", strDecimal);
-            led = Convert.ToDouble(srqed1);
-            chd = Convert.ToDouble(srqed2);
+            powerText1 = spl1[0]; powerText1 = powerText1.Replace(".", strDecimal);
+            powerText2 = spl2[0]; powerText2 = powerText2.Replace(".", strDecimal);
+            power1 = Convert.ToDouble(powerText1);
+            power2 = Convert.ToDouble(powerText2);
 
-            // The "< chd" and "<= chd" branches both return s2, so a power exactly equal to s2's
+            // The "< power2" and "<= power2" branches both return s2, so a power exactly equal to s2's
             // value also picks s2. For example, with s1 = "5,7.6,480", s2 = "7.5,11,480" and power
             // 6, the result is "11".
-            if (power < led)
+            if (power < power1)
                 return spl1[1];
 
-            else if (power == led)
+            else if (power == power1)
                 return spl1[1];
 
-            else if (power > led && power < chd)
+            else if (power > power1 && power < power2)
                 return spl2[1];
 
-            else if (power > led && power <= chd)
+            else if (power > power1 && power <= power2)
                 return spl2[1];
 
             else return null;
@@ -602,29 +602,29 @@ namespace BelveVik
         /// </summary>
         public static string checkClosestSSPower(double power, string s1, string s2)
         {
-            string[] spl1, spl2; string srqed1 = null, srqed2 = null; double led = 0, chd = 0;
+            string[] spl1, spl2; string powerText1 = null, powerText2 = null; double power1 = 0, power2 = 0;
             spl1 = s1.Split(',');
             spl2 = s2.Split(',');
 
-            srqed1 = spl1[0]; srqed1 = srqed1.Replace(".", strDecimal);
-            srqed2 = spl2[0]; srqed2 = srqed2.Replace(".", strDecimal);
-            led = Convert.ToDouble(srqed1);
-            chd = Convert.ToDouble(srqed2);
+            powerText1 = spl1[0]; powerText1 = powerText1.Replace(".", strDecimal);
+            powerText2 = spl2[0]; powerText2 = powerText2.Replace(".", strDecimal);
+            power1 = Convert.ToDouble(powerText1);
+            power2 = Convert.ToDouble(powerText2);
 
             // With duplicate power values in adjacent rows, the earlier row wins. For 208 V PSR
             // and power 10, the pair (7.5, 10) already returns the PSR9 row's "9". The second "10"
             // row, PSR12, is then reached only by equality in the next pair, which never gets
             // tested.
-            if (power < led)
+            if (power < power1)
                 return spl1[2];
 
-            else if (power == led)
+            else if (power == power1)
                 return spl1[2];
 
-            else if (power > led && power < chd)
+            else if (power > power1 && power < power2)
                 return spl2[2];
 
-            else if (power > led && power <= chd)
+            else if (power > power1 && power <= power2)
                 return spl2[2];
 
             else return null;
@@ -637,7 +637,7 @@ namespace BelveVik
         /// </summary>
         public static double GetClosestMotorCurrent(string volts, double power)
         {
-            double closestcurrent = 0; int i; string s; string srqed = null;
+            double closestCurrent = 0; int i; string s; string currentText = null;
             List<string> imperialCurrents = ImperialCurrents.GetMotorImperialCurrents(volts);
             // "NMVF" is the single-row marker GetMotorImperialCurrents returns for an unlisted
             // voltage. Checking it avoids parsing a non-numeric row.
@@ -645,7 +645,7 @@ namespace BelveVik
             {
                 // power is converted before comparison because the first column is in horsepower.
                 // The soft-starter lookups compare power directly without conversion.
-                double producto = Convert.ToDouble(MetricConversion.ConvertKwToHp(power));
+                double horsepower = Convert.ToDouble(MetricConversion.ConvertKwToHp(power));
                 // Walks adjacent pairs, so the loop needs at least two rows. Only the first pair
                 // can take the "below first row" branch, because every later pair's lower bound
                 // was already passed. For example, a converted value of 6 at 480 V falls between 5
@@ -653,16 +653,16 @@ namespace BelveVik
                 for (i = 0; i < imperialCurrents.Count - 1; i++)
                 {
                     string s1 = imperialCurrents[i]; string s2 = imperialCurrents[i + 1];
-                    s = ImperialCurrents.checkClosestMotorPower(producto, s1, s2);
+                    s = ImperialCurrents.checkClosestMotorPower(horsepower, s1, s2);
                     if (s != null)
                     {
-                        srqed = s; srqed = srqed.Replace(".", strDecimal);
-                        closestcurrent = Convert.ToDouble(srqed);
-                        return closestcurrent;
+                        currentText = s; currentText = currentText.Replace(".", strDecimal);
+                        closestCurrent = Convert.ToDouble(currentText);
+                        return closestCurrent;
                     }
                 }
             }
-            return closestcurrent;
+            return closestCurrent;
         }
 
 
@@ -673,30 +673,30 @@ namespace BelveVik
         /// </summary>
         public static string[] GetSoftstarterInlineCurrent(string volts, string typedesignation, double power)
         {
-            string[] str = new string[0]; string s;
-            List<string> ss3eds = new List<string>();
+            string[] rowFields = new string[0]; string s;
+            List<string> tableRows = new List<string>();
 
             // The prefix checks run in order and a later match replaces an earlier list. "PSTB…"
             // and "PSTX…" also start with "PST", so they first load the PST table and then replace
             // it. The four-character checks must stay after the "PST" check.
             if (typedesignation.Substring(0, 3).Equals("PSR"))
-                ss3eds = GetPSRSoftStarterInlineCurrents(volts);
+                tableRows = GetPSRSoftStarterInlineCurrents(volts);
             if (typedesignation.Substring(0, 3).Equals("PSE"))
-                ss3eds = GetPSESoftStarterInlineCurrents(volts);
+                tableRows = GetPSESoftStarterInlineCurrents(volts);
             if (typedesignation.Substring(0, 4).Equals("PS S"))
-                ss3eds = GetPSSSoftStarterInlineCurrents(volts);
+                tableRows = GetPSSSoftStarterInlineCurrents(volts);
             if (typedesignation.Substring(0, 3).Equals("PST"))
-                ss3eds = GetPSTSoftStarterInlineCurrents(volts);
+                tableRows = GetPSTSoftStarterInlineCurrents(volts);
             if (typedesignation.Substring(0, 4).Equals("PSTB"))
-                ss3eds = GetPSTBSoftStarterInlineCurrents(volts);
+                tableRows = GetPSTBSoftStarterInlineCurrents(volts);
             if (typedesignation.Substring(0, 4).Equals("PSTX"))
-                ss3eds = GetPSTXSoftStarterInlineCurrents(volts);
+                tableRows = GetPSTXSoftStarterInlineCurrents(volts);
 
             // With an empty or one-row list, the loop body never runs and the empty array is
             // returned.
-            for (int i = 0; i < ss3eds.Count - 1; i++)
+            for (int i = 0; i < tableRows.Count - 1; i++)
             {
-                string st1 = ss3eds[i]; string st2 = ss3eds[i + 1];
+                string st1 = tableRows[i]; string st2 = tableRows[i + 1];
                 s = ImperialCurrents.checkClosestSSPower(power, st1, st2);
                 if (s != null)
                 {
@@ -704,13 +704,13 @@ namespace BelveVik
                     // by comparing it with st1's current field: st1's fields are returned on a
                     // match, otherwise st2's.
                     if (st1.Split(',')[2] == s)
-                        str = st1.Split(',');
+                        rowFields = st1.Split(',');
                     else
-                        str = st2.Split(',');
-                    return str;
+                        rowFields = st2.Split(',');
+                    return rowFields;
                 }
             }
-            return str;
+            return rowFields;
         }
 
 
@@ -720,24 +720,24 @@ namespace BelveVik
         /// </summary>
         public static string[] GetSoftstarterInsideCurrent(string volts, string typedesignation, double power)
         {
-            string[] s2eds = new string[0]; string s;
-            List<string> ss3eds = new List<string>();
+            string[] rowFields = new string[0]; string s;
+            List<string> tableRows = new List<string>();
 
             // Only PS S, PST, PSTB and PSTX have inside-delta tables here. A PSR or PSE
-            // designation leaves ss3eds empty, and the method returns an empty array.
+            // designation leaves tableRows empty, and the method returns an empty array.
             if (typedesignation.Substring(0, 4).Equals("PS S"))
-                ss3eds = GetPSSSoftStarterInsideDeltaCurrents(volts);
+                tableRows = GetPSSSoftStarterInsideDeltaCurrents(volts);
             if (typedesignation.Substring(0, 3).Equals("PST"))
-                ss3eds = GetPSTSoftStarterInsideDeltaCurrents(volts);
+                tableRows = GetPSTSoftStarterInsideDeltaCurrents(volts);
             if (typedesignation.Substring(0, 4).Equals("PSTB"))
-                ss3eds = GetPSTBSoftStarterInsideDeltaCurrents(volts);
+                tableRows = GetPSTBSoftStarterInsideDeltaCurrents(volts);
             if (typedesignation.Substring(0, 4).Equals("PSTX"))
-                ss3eds = GetPSTXSoftStarterInsideDeltaCurrents(volts);
+                tableRows = GetPSTXSoftStarterInsideDeltaCurrents(volts);
 
             
-            for (int i = 0; i < ss3eds.Count - 1; i++)
+            for (int i = 0; i < tableRows.Count - 1; i++)
             {
-                string st1 = ss3eds[i]; string st2 = ss3eds[i + 1];
+                string st1 = tableRows[i]; string st2 = tableRows[i + 1];
                 s = ImperialCurrents.checkClosestSSPower(power, st1, st2);
                 if (s != null)
                 {
@@ -745,15 +745,15 @@ namespace BelveVik
                     // current field, falling back to st2. Three fields come back: power, model,
                     // rated current.
                     if (st1.Split(',')[2] == s)
-                        s2eds = st1.Split(',');
+                        rowFields = st1.Split(',');
                     else
-                        s2eds = st2.Split(',');
+                        rowFields = st2.Split(',');
 
                     double rrr = Convert.ToDouble(s);
-                    return s2eds;
+                    return rowFields;
                 }
             }
-            return s2eds;
+            return rowFields;
         }
     }
 }
