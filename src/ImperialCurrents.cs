@@ -749,7 +749,6 @@ namespace BelveVik
                     else
                         rowFields = st2.Split(',');
 
-                    double rrr = Convert.ToDouble(s);
                     return rowFields;
                 }
             }
