@@ -23,7 +23,6 @@ namespace BelveVik
         public static List<string> GetMotorImperialCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
 
             switch (volts)
             {
@@ -78,9 +77,7 @@ namespace BelveVik
 
             // Copies the array into a new list, so callers may modify the result without touching
             // another call's rows.
-            items = new List<string>(s);
-
-            return items;
+            return new List<string>(s);
         }
 
 
@@ -91,8 +88,6 @@ namespace BelveVik
         public static List<string> GetPSRSoftStarterInlineCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             // This switch, like those of the other soft-starter tables, has no default. An
             // unlisted voltage leaves s null, and new List<string>(s) then throws
@@ -132,18 +127,12 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
         public static List<string> GetPSESoftStarterInlineCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             switch (volts)
             {
@@ -178,18 +167,12 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
         public static List<string> GetPSSSoftStarterInlineCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             switch (volts)
             {
@@ -230,11 +213,7 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
         /// <summary>
@@ -244,8 +223,6 @@ namespace BelveVik
         public static List<string> GetPSSSoftStarterInsideDeltaCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             switch (volts)
             {
@@ -284,11 +261,7 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
         /// <summary>
@@ -298,8 +271,6 @@ namespace BelveVik
         public static List<string> GetPSTSoftStarterInlineCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             switch (volts)
             {
@@ -333,10 +304,7 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
 
@@ -346,8 +314,6 @@ namespace BelveVik
         public static List<string> GetPSTSoftStarterInsideDeltaCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             switch (volts)
             {
@@ -380,10 +346,7 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
         /// <summary>
@@ -393,8 +356,6 @@ namespace BelveVik
         public static List<string> GetPSTBSoftStarterInlineCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             switch (volts)
             {
@@ -419,10 +380,7 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
         /// <summary>
@@ -431,8 +389,6 @@ namespace BelveVik
         public static List<string> GetPSTBSoftStarterInsideDeltaCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             switch (volts)
             {
@@ -457,10 +413,7 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
         /// <summary>
@@ -469,8 +422,6 @@ namespace BelveVik
         public static List<string> GetPSTXSoftStarterInlineCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             switch (volts)
             {
@@ -504,10 +455,7 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
 
@@ -518,8 +466,6 @@ namespace BelveVik
         public static List<string> GetPSTXSoftStarterInsideDeltaCurrents(string volts)
         {
             string[] s = null;
-            List<string> items = new List<string>();
-            List<string> d;
 
             switch (volts)
             {
@@ -554,10 +500,7 @@ namespace BelveVik
                     break;
             }
 
-            d = new List<string>(s);
-            items = d;
-
-            return items;
+            return new List<string>(s);
         }
 
 
