@@ -2224,7 +2224,7 @@ namespace BelveVik
             if (ProjectClass.NEMASelected)
             {
                 int tmpTemperature = (int)ProjectClass.AmbientTemperature;
-                tmpModus = MetricConversion.ConvertFahreinToD(tmpTemperature);
+                tmpModus = MetricConversion.ConvertFahrenheitToDegree(tmpTemperature);
                 inputProperties.AmbientTemperature = Convert.ToInt32(tmpModus);
 
                 int tmpAltitude = (int)ProjectClass.MaxAltitude;

@@ -44,7 +44,7 @@ namespace BelveVik
             dblTorque = torque;
             return (Math.Round((dblTorque * .738),1).ToString());//Torque is Nm to lbft conversation
         }
-        public static string ConvertFahreinToD(int temperature)
+        public static string ConvertFahrenheitToDegree(int temperature)
         {
             intAmbientTemp = temperature;
             // Rounded to whole degrees, as the callers parse an integer: 70 °F gives 21.1, shown as 21.

@@ -127,7 +127,7 @@ namespace BelveVik.Tests
             // 35 hp at 480 V lies between PSE45's 30 hp row and PSE60's 40 hp row, whose current
             // "60" also stands in PSE45's model name.
             Assert.Equal(new[] { "40", "PSE60-600-70", "60" }, ImperialCurrents.GetSoftstarterInlineCurrent("480", "PSE18-600-70", 35));
-            Assert.Equal("41", MetricConversion.ConvertFahreinToD(105));
+            Assert.Equal("41", MetricConversion.ConvertFahrenheitToDegree(105));
             Assert.Equal("70", MetricConversion.ConvertDegreeToF(21));
             Assert.Equal(Math.Sqrt(2), StaticClass.MathPower(2, 0.5), 12);
 
