@@ -210,8 +210,8 @@ namespace BelveVik.Softstarter
 
             if (inputProperties.Altitude > 1000)
             {
-                retCurrent = (double)(-6.66666666666666666666666666666667E-05 * (double)inputProperties.Altitude +
-                    +1.06666666666666666666666666666667) * (double)current;
+                retCurrent = (-6.66666666666666666666666666666667E-05 * inputProperties.Altitude +
+                    1.06666666666666666666666666666667) * current;
             }
 
             if (inputProperties.AmbientTemperature > 40)
