@@ -224,8 +224,6 @@ namespace BelveVik.Softstarter
 
         protected void RemoveSoftStarterBelowRange(List<SoftStarterDataType> softStarters, string[] strArray)
         {
-            List<SoftStarterDataType> tempList = new List<SoftStarterDataType>();
-
             // strArray must hold at least two entries. Entry 1 is the type to keep from.
             string olType = strArray[1];
             arrSSTypeList.Clear();
@@ -240,8 +238,6 @@ namespace BelveVik.Softstarter
             if (arrSSTypeList.Contains(olType))
             {
                 int pos = arrSSTypeList.IndexOf(olType);
-                tempList = softStarters.GetRange(0, pos);
-
                 softStarters.RemoveRange(0, pos);
             }
         }
