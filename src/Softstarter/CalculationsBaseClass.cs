@@ -375,7 +375,7 @@ namespace BelveVik.Softstarter
 
         protected void CheckNumberOfStarts(List<SoftStarterDataType> softStarters)
         {
-            List<int> iListRemoveList = new List<int>();
+            List<int> listOfIndexesToRemove = new List<int>();
 
             int calculatedStarts;
 
@@ -402,7 +402,7 @@ namespace BelveVik.Softstarter
                 // per hour are removed.
                 if ((inputProperties.NumberOfStarts > 0 && calculatedStarts < inputProperties.NumberOfStarts) || calculatedStarts < 1)
                 {
-                    iListRemoveList.Add(k);
+                    listOfIndexesToRemove.Add(k);
                 }
 
                 if (calcMethod == CalculationMethods.InLine)
@@ -414,7 +414,7 @@ namespace BelveVik.Softstarter
                     DeratingSSCurrent(softStarters[k].RatedCurrentInsideDelta);
                 }
             }
-            RemoveUnsuitableSoftstarters(iListRemoveList, softStarters, "UnsuitableNumberOfStarts");
+            RemoveUnsuitableSoftstarters(listOfIndexesToRemove, softStarters, "UnsuitableNumberOfStarts");
         }
 
         protected void CheckMotorCurrentWithinCTRange(List<SoftStarterDataType> softStarters)
