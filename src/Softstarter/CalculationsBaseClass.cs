@@ -503,15 +503,15 @@ namespace BelveVik.Softstarter
             // C2
 
             // 'Calculation cycle of 0.4 sec
-            double olCalculationCycleLimit1 = 0.4;
-            double olCalculationCycleLimit2 = 95;
+            double olCalculationCycleTime = 0.4;
+            double olHeatLossLimit = 95;
 
             //'PWM loop time
             int olPwmLoopTime = 32;
 
             //'----Calculation for heat losses in the power semiconductors-----
 
-            int i = (int)Math.Round(inputProperties.StartTime / olCalculationCycleLimit1, MidpointRounding.ToEven);
+            int i = (int)Math.Round(inputProperties.StartTime / olCalculationCycleTime, MidpointRounding.ToEven);
 
             // N1 squared feeds 16 into N3 on every step.
             double N1 = 4;
@@ -535,7 +535,7 @@ namespace BelveVik.Softstarter
             }
 
             // True means the overload class at olIndex keeps the semiconductor losses under 95.
-            if (N3 < olCalculationCycleLimit2)
+            if (N3 < olHeatLossLimit)
                 return true;
             return false; 
         }
