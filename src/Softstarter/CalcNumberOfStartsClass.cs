@@ -35,7 +35,7 @@ namespace BelveVik.Softstarter
 
         private CalcTemperaturesClass temperatureCalc;
 
-        private TemperatureRiseHeatsinkClass trhs;
+        private TemperatureRiseHeatsinkClass temperatureRiseHeatsink;
 
         private SoftstarterInputPropertiesType inputProperties;
 
@@ -57,7 +57,7 @@ namespace BelveVik.Softstarter
                                        StartsPerHourList sphData,
                                        PauseAndRunTimeClass pauseAndRunTime,
                                        CalcTemperaturesClass temperatureCalc,
-                                       TemperatureRiseHeatsinkClass trhs,
+                                       TemperatureRiseHeatsinkClass temperatureRiseHeatsink,
                                        CalcValuesClass calcValues)
         {
             this.inputProperties = inputProperties;
@@ -67,7 +67,7 @@ namespace BelveVik.Softstarter
 
             this.pauseAndRunTime = pauseAndRunTime;
             this.temperatureCalc = temperatureCalc;
-            this.trhs = trhs;
+            this.temperatureRiseHeatsink = temperatureRiseHeatsink;
             this.calcValues = calcValues;
         }
 
@@ -152,7 +152,7 @@ namespace BelveVik.Softstarter
 
         private void TemperatureRiseHeatsinkPTOTR(SoftStarterDataType softStarter)
         {
-            trhs.Calculate(softStarter);
+            temperatureRiseHeatsink.Calculate(softStarter);
         }
 
         private void ThermalTimeConstant(SoftStarterDataType softStarter)
