@@ -109,12 +109,12 @@ namespace BelveVik.Softstarter
                     return ReturnSoftStarter(softStarter, noOfStarts);
                 }
 
-                if (TvjMaxToHigh(softStarter))
+                if (TvjMaxTooHigh(softStarter))
                 {
                     return ReturnSoftStarter(softStarter, noOfStarts);
                 }
 
-                if (ThsMaxToHigh(softStarter))
+                if (ThsMaxTooHigh(softStarter))
                 {
                     return ReturnSoftStarter(softStarter, noOfStarts);
                 }
@@ -283,7 +283,7 @@ namespace BelveVik.Softstarter
             return lastValidStartsPerHour;
         }
 
-        private bool ThsMaxToHigh(SoftStarterDataType softStarter)
+        private bool ThsMaxTooHigh(SoftStarterDataType softStarter)
         {
             // Slot 403 is the final start of the last cycle.
             if (calcValues.TemperatureRise[402] +
@@ -295,7 +295,7 @@ namespace BelveVik.Softstarter
             return false;
         }
 
-        private bool TvjMaxToHigh(SoftStarterDataType softStarter)
+        private bool TvjMaxTooHigh(SoftStarterDataType softStarter)
         {
             if (calcValues.TemperatureAfter[402] > familyData.TvjMax)
             {
