@@ -313,8 +313,6 @@ namespace BelveVik.Softstarter
         {
             softStarter.CalculatedNumberOfStarts = Math.Min(noOfStarts, pauseAndRunTime.MaxNumberOfStarts);
 
-            var debugFlag = Settings.Default.CalculationDebugFlag;
-
             if (softStarter.CalculatedNumberOfStarts == 120)
             {
                 return 120;
