@@ -19,7 +19,7 @@ namespace BelveVik.Softstarter
         private const int CYCLES_TIMES_3 = 405;
 
 
-        private PauseAndRunTimeClass calcInput;
+        private PauseAndRunTimeClass pauseAndRunTime;
 
 
 
@@ -32,7 +32,7 @@ namespace BelveVik.Softstarter
         {
             // Stored in fields because the run and pause steps read RunTime and PauseTime from
             // them.
-            calcInput = pauseAndRunTime;
+            this.pauseAndRunTime = pauseAndRunTime;
             this.softStarter = softStarter;
 
 
@@ -140,14 +140,14 @@ namespace BelveVik.Softstarter
             // top of the previous slot.
             if (calcValues.ThermalTimeConstant == 0 || calcValues.TemperatureRiseHeatsinkPTOTR == 0)
             {
-                calcValues.TemperatureRise[timeValue - 1] = (1 - Math.Exp(-1 * calcInput.RunTime / 1)) +
+                calcValues.TemperatureRise[timeValue - 1] = (1 - Math.Exp(-1 * pauseAndRunTime.RunTime / 1)) +
                     calcValues.TemperatureRise[timeValue - 2];
             }
             else
             {
                 calcValues.TemperatureRise[timeValue - 1] = ((calcValues.TemperatureRiseHeatsinkPTOTR -
                                                               calcValues.TemperatureRise[timeValue - 2]) *
-                                                             (1 - Math.Exp(-1 * calcInput.RunTime /
+                                                             (1 - Math.Exp(-1 * pauseAndRunTime.RunTime /
                                                                            calcValues.ThermalTimeConstant))) +
                                                             calcValues.TemperatureRise[timeValue - 2];
             }
@@ -161,12 +161,12 @@ namespace BelveVik.Softstarter
             if (calcValues.ThermalTimeConstant == 0)
             {
                 calcValues.TemperatureRise[timeValue - 1] = calcValues.TemperatureRise[timeValue - 2] *
-                                                            Math.Exp(-1 * calcInput.PauseTime / 1);
+                                                            Math.Exp(-1 * pauseAndRunTime.PauseTime / 1);
             }
             else
             {
                 calcValues.TemperatureRise[timeValue - 1] = calcValues.TemperatureRise[timeValue - 2] *
-                                                            Math.Exp(-1 * calcInput.PauseTime /
+                                                            Math.Exp(-1 * pauseAndRunTime.PauseTime /
                                                                      calcValues.ThermalTimeConstant);
             }
         }
