@@ -94,8 +94,7 @@ namespace BelveVik
 
         public object Clone()
         {
-            var obj = MemberwiseClone();
-            return obj;
+            return MemberwiseClone();
         }
     }
 }

@@ -244,9 +244,8 @@ namespace BelveVik.Softstarter
         /// </summary>
         public double GetDeltaTemp()
         {
-            double deltaTemp = CalcValues.TemperatureAfter[402] -
-                               CalcValues.TemperatureAfter[404];
-            return deltaTemp;
+            return CalcValues.TemperatureAfter[402] -
+                   CalcValues.TemperatureAfter[404];
         }
     }
 }
