@@ -261,7 +261,6 @@ namespace BelveVik.Softstarter.PSS
         {
             UpdateInputProperties(inputProperties);
 
-            this.calcMethod = this.calcMethod;
             // The checks run on a copy, so filtering here never shrinks softStarters for later
             // recalculations.
             List<SoftStarterDataType> ssData = new List<SoftStarterDataType>();

@@ -242,7 +242,6 @@ namespace BelveVik.Softstarter.PSTB
         {
             UpdateInputProperties(inputProperties); 
 
-            this.calcMethod = this.calcMethod;
             // A copy is filtered so that softStarters itself stays intact.
             List<SoftStarterDataType> ssData = new List<SoftStarterDataType>();
 
