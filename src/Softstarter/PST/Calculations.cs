@@ -337,9 +337,6 @@ namespace BelveVik.Softstarter.PST
             UpdateInputProperties(inputProperties);
 
 
-            CalculationMethods calcCalculationMethods = calcMethod;
-
-
             // Copy old soft starter list
             var tmpSoftStarters = new List<SoftStarterDataType>();
 
@@ -357,7 +354,7 @@ namespace BelveVik.Softstarter.PST
             if (tmpSoftStarters.Count > 0)
             {
                 // Uses the method saved by the last Calculate, so Calculate must run before this.
-                if (calcCalculationMethods == CalculationMethods.InsideDelta)
+                if (calcMethod == CalculationMethods.InsideDelta)
                 {
                     outputProperties.RatedCurrent = DeratingSSCurrent(tmpSoftStarters[0].RatedCurrentInsideDelta);
                 }
