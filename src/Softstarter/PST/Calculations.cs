@@ -30,10 +30,10 @@ namespace BelveVik.Softstarter.PST
 
         public override void Calculate(CalculationMethods calcMethod)
         {
-            string inDeltaCurrentsLikePSEC;
-            int inDeltaCurrentLikePSECInt;
-            string typeLikePSEC;
-            int typeLikePSECInt;
+            string tableTypeSize;
+            int tableTypeSizeInt;
+            string starterTypeSize;
+            int starterTypeSizeInt;
             const int operatingVoltage208 = 208;
             const int operatingVoltage240 = 240;
             const int operatingVoltage415 = 415;
@@ -215,34 +215,34 @@ namespace BelveVik.Softstarter.PST
                             }
                             else
                             {
-                                inDeltaCurrentsLikePSEC = inDeltaCurrentsString[1];
+                                tableTypeSize = inDeltaCurrentsString[1];
                                 // Takes the three characters after the prefix as the size. A
                                 // trailing '-' means a two-digit size. Example: a type such as
                                 // "PSTxx-..." yields "xx". Types shorter than 6 characters throw.
-                                inDeltaCurrentsLikePSEC = inDeltaCurrentsLikePSEC.Substring(3, 3);
+                                tableTypeSize = tableTypeSize.Substring(3, 3);
 
-                                if (inDeltaCurrentsLikePSEC.EndsWith("-"))
+                                if (tableTypeSize.EndsWith("-"))
                                 {
-                                    inDeltaCurrentsLikePSEC = inDeltaCurrentsLikePSEC.Substring(0, 2);
+                                    tableTypeSize = tableTypeSize.Substring(0, 2);
                                 }
 
-                                inDeltaCurrentLikePSECInt = Convert.ToInt32(inDeltaCurrentsLikePSEC);
+                                tableTypeSizeInt = Convert.ToInt32(tableTypeSize);
 
-                                typeLikePSEC = softStarters[0].Type;
-                                typeLikePSEC = typeLikePSEC.Substring(3, 3);
+                                starterTypeSize = softStarters[0].Type;
+                                starterTypeSize = starterTypeSize.Substring(3, 3);
 
-                                if (typeLikePSEC.EndsWith("-"))
+                                if (starterTypeSize.EndsWith("-"))
                                 {
-                                    typeLikePSEC = typeLikePSEC.Substring(0, 2);
+                                    starterTypeSize = starterTypeSize.Substring(0, 2);
                                 }
 
-                                typeLikePSECInt = Convert.ToInt32(typeLikePSEC);
+                                starterTypeSizeInt = Convert.ToInt32(starterTypeSize);
 
                                 // If the remaining starter is no larger than the table type,
                                 // starters below the table type are removed and the table
                                 // designation is reported; otherwise the larger remaining starter
                                 // is kept.
-                                if (typeLikePSECInt <= inDeltaCurrentLikePSECInt)
+                                if (starterTypeSizeInt <= tableTypeSizeInt)
                                 {
                                     RemoveSoftStarterBelowRange(softStarters, inDeltaCurrentsString);
                                     outputProperties.TypeDesignation = inDeltaCurrentsString[1];
@@ -263,27 +263,27 @@ namespace BelveVik.Softstarter.PST
                             }
                             else
                             {
-                                inDeltaCurrentsLikePSEC = inLineCurrentsString[1];
-                                inDeltaCurrentsLikePSEC = inDeltaCurrentsLikePSEC.Substring(3, 3);
+                                tableTypeSize = inLineCurrentsString[1];
+                                tableTypeSize = tableTypeSize.Substring(3, 3);
 
-                                if (inDeltaCurrentsLikePSEC.EndsWith("-"))
+                                if (tableTypeSize.EndsWith("-"))
                                 {
-                                    inDeltaCurrentsLikePSEC = inDeltaCurrentsLikePSEC.Substring(0, 2);
+                                    tableTypeSize = tableTypeSize.Substring(0, 2);
                                 }
 
-                                inDeltaCurrentLikePSECInt = Convert.ToInt32(inDeltaCurrentsLikePSEC);
+                                tableTypeSizeInt = Convert.ToInt32(tableTypeSize);
 
-                                typeLikePSEC = softStarters[0].Type;
-                                typeLikePSEC = typeLikePSEC.Substring(3, 3);
+                                starterTypeSize = softStarters[0].Type;
+                                starterTypeSize = starterTypeSize.Substring(3, 3);
 
-                                if (typeLikePSEC.EndsWith("-"))
+                                if (starterTypeSize.EndsWith("-"))
                                 {
-                                    typeLikePSEC = typeLikePSEC.Substring(0, 2);
+                                    starterTypeSize = starterTypeSize.Substring(0, 2);
                                 }
 
-                                typeLikePSECInt = Convert.ToInt32(typeLikePSEC);
+                                starterTypeSizeInt = Convert.ToInt32(starterTypeSize);
 
-                                if (typeLikePSECInt <= inDeltaCurrentLikePSECInt)
+                                if (starterTypeSizeInt <= tableTypeSizeInt)
                                 {
                                     RemoveSoftStarterBelowRange(softStarters, inLineCurrentsString);
                                     outputProperties.TypeDesignation = inLineCurrentsString[1];
