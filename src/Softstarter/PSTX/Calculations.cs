@@ -42,10 +42,10 @@ namespace BelveVik.Softstarter.PSTX
 
             // Imperial tables are keyed by horsepower, so the rated power in kW is converted
             // first.
-            double motor_p_nen_hp = Convert.ToDouble(MetricConversion.ConvertKwToHp(ProjectClass.RatedPower.Value));
+            double ratedPowerHp = Convert.ToDouble(MetricConversion.ConvertKwToHp(ProjectClass.RatedPower.Value));
             // Supply voltage selects the horsepower table. Voltages other than 208, 240, 415, 480
             // and 600 leave both lookups empty, and the catalogue path further down is used.
-            int insideDeltaVoltage = ProjectClass.MainVoltage.Value;
+            int mainVoltage = ProjectClass.MainVoltage.Value;
 
             this.calcMethod = calcMethod;
             // The candidate list is rebuilt from the full family database on every call. Each
@@ -79,56 +79,56 @@ namespace BelveVik.Softstarter.PSTX
             // a limit the array stays empty and the current stays 0.
             if (ProjectClass.NEMASelected && softStarters.Count > 0)
             {
-                switch (insideDeltaVoltage)
+                switch (mainVoltage)
                 {
                     case 208:
-                        if (motor_p_nen_hp <= 100)
+                        if (ratedPowerHp <= 100)
                         {
-                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(insideDeltaVoltage.ToString(), softStarters[0].Type, motor_p_nen_hp);
+                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                             // Element 1 is the type designation and element 2 is the current, as
                             // used below.
                             inlineCurrent = Convert.ToDouble(data1[2]);
                         }
-                        if (motor_p_nen_hp <= 150)
+                        if (ratedPowerHp <= 150)
                         {
-                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(insideDeltaVoltage.ToString(), softStarters[0].Type, motor_p_nen_hp);
+                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                             insideCurrent = Convert.ToDouble(data2[2]);
                         }
                         break;
                     case 240:
-                        if (motor_p_nen_hp <= 100)
+                        if (ratedPowerHp <= 100)
                         {
-                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(insideDeltaVoltage.ToString(), softStarters[0].Type, motor_p_nen_hp);
+                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                             inlineCurrent = Convert.ToDouble(data1[2]);
                         }
-                        if (motor_p_nen_hp <= 200)
+                        if (ratedPowerHp <= 200)
                         {
-                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(insideDeltaVoltage.ToString(), softStarters[0].Type, motor_p_nen_hp);
+                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                             insideCurrent = Convert.ToDouble(data2[2]);
                         }
                         break;
                     case 415:
                     case 480:
-                        if (motor_p_nen_hp <= 250)
+                        if (ratedPowerHp <= 250)
                         {
-                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(insideDeltaVoltage.ToString(), softStarters[0].Type, motor_p_nen_hp);
+                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                             inlineCurrent = Convert.ToDouble(data1[2]);
                         }
-                        if (motor_p_nen_hp <= 400)
+                        if (ratedPowerHp <= 400)
                         {
-                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(insideDeltaVoltage.ToString(), softStarters[0].Type, motor_p_nen_hp);
+                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                             insideCurrent = Convert.ToDouble(data2[2]);
                         }
                         break;
                     case 600:
-                        if (motor_p_nen_hp <= 300)
+                        if (ratedPowerHp <= 300)
                         {
-                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(insideDeltaVoltage.ToString(), softStarters[0].Type, motor_p_nen_hp);
+                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                             inlineCurrent = Convert.ToDouble(data1[2]);
                         }
-                        if (motor_p_nen_hp <= 500)
+                        if (ratedPowerHp <= 500)
                         {
-                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(insideDeltaVoltage.ToString(), softStarters[0].Type, motor_p_nen_hp);
+                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                             insideCurrent = Convert.ToDouble(data2[2]);
                         }
                         break;
