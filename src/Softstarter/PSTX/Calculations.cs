@@ -30,12 +30,12 @@ namespace BelveVik.Softstarter.PSTX
 
         public override void Calculate(CalculationMethods calcMethod)
         {
-            string[] data1 = { };
-            string[] data2 = { };
-            string newStr;
-            int newStrIndex;
-            int newInt;
-            int oldInt;
+            string[] inlineRow = { };
+            string[] insideDeltaRow = { };
+            string sizeText;
+            int dashIndex;
+            int tableSize;
+            int starterSize;
 
             double inlineCurrent = 0;
             double insideCurrent = 0;
@@ -84,52 +84,52 @@ namespace BelveVik.Softstarter.PSTX
                     case 208:
                         if (ratedPowerHp <= 100)
                         {
-                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
+                            inlineRow = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                             // Element 1 is the type designation and element 2 is the current, as
                             // used below.
-                            inlineCurrent = Convert.ToDouble(data1[2]);
+                            inlineCurrent = Convert.ToDouble(inlineRow[2]);
                         }
                         if (ratedPowerHp <= 150)
                         {
-                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
-                            insideCurrent = Convert.ToDouble(data2[2]);
+                            insideDeltaRow = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
+                            insideCurrent = Convert.ToDouble(insideDeltaRow[2]);
                         }
                         break;
                     case 240:
                         if (ratedPowerHp <= 100)
                         {
-                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
-                            inlineCurrent = Convert.ToDouble(data1[2]);
+                            inlineRow = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
+                            inlineCurrent = Convert.ToDouble(inlineRow[2]);
                         }
                         if (ratedPowerHp <= 200)
                         {
-                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
-                            insideCurrent = Convert.ToDouble(data2[2]);
+                            insideDeltaRow = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
+                            insideCurrent = Convert.ToDouble(insideDeltaRow[2]);
                         }
                         break;
                     case 415:
                     case 480:
                         if (ratedPowerHp <= 250)
                         {
-                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
-                            inlineCurrent = Convert.ToDouble(data1[2]);
+                            inlineRow = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
+                            inlineCurrent = Convert.ToDouble(inlineRow[2]);
                         }
                         if (ratedPowerHp <= 400)
                         {
-                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
-                            insideCurrent = Convert.ToDouble(data2[2]);
+                            insideDeltaRow = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
+                            insideCurrent = Convert.ToDouble(insideDeltaRow[2]);
                         }
                         break;
                     case 600:
                         if (ratedPowerHp <= 300)
                         {
-                            data1 = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
-                            inlineCurrent = Convert.ToDouble(data1[2]);
+                            inlineRow = ImperialCurrents.GetSoftstarterInlineCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
+                            inlineCurrent = Convert.ToDouble(inlineRow[2]);
                         }
                         if (ratedPowerHp <= 500)
                         {
-                            data2 = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
-                            insideCurrent = Convert.ToDouble(data2[2]);
+                            insideDeltaRow = ImperialCurrents.GetSoftstarterInsideCurrent(mainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
+                            insideCurrent = Convert.ToDouble(insideDeltaRow[2]);
                         }
                         break;
                 }
@@ -146,14 +146,14 @@ namespace BelveVik.Softstarter.PSTX
             {
                 // The table result is used only when at least one lookup returned data. Otherwise
                 // the rating comes from the first remaining catalogue entry.
-                if (ProjectClass.NEMASelected && (data2.Length > 0 || data1.Length > 0))
+                if (ProjectClass.NEMASelected && (insideDeltaRow.Length > 0 || inlineRow.Length > 0))
                 {
                     if (calcMethod == CalculationMethods.InsideDelta)
                     {
                         outputProperties.RatedCurrent = DeratingSSCurrent(insideCurrent);
                         // No table entry for inside delta means no type is reported, even though
                         // inlineCurrent may have been found.
-                        if (data2.Length == 0)
+                        if (insideDeltaRow.Length == 0)
                         {
                             outputProperties.TypeDesignation = "";
                         }
@@ -163,39 +163,39 @@ namespace BelveVik.Softstarter.PSTX
                             // parses it as an integer size. If the first dash is before index 4,
                             // Substring throws, and a non-numeric segment makes Convert.ToInt32
                             // throw.
-                            newStr = data2[1];
-                            // IndexOf searches the whole string, so newStrIndex + 1 - 4 is the
+                            sizeText = insideDeltaRow[1];
+                            // IndexOf searches the whole string, so dashIndex + 1 - 4 is the
                             // segment length. For a designation whose first dash sits at index 7,
                             // Substring(4, 4) gives four characters ending in the dash.
-                            newStrIndex = newStr.IndexOf('-');
-                            newStr = newStr.Substring(4, newStrIndex + 1 - 4);
+                            dashIndex = sizeText.IndexOf('-');
+                            sizeText = sizeText.Substring(4, dashIndex + 1 - 4);
                             // The segment always ends with the dash it was cut at, so this branch
                             // always runs and strips the dash before parsing.
-                            if (newStr.EndsWith("-") == true)
+                            if (sizeText.EndsWith("-") == true)
                             {
-                                newStrIndex = newStr.IndexOf('-');
-                                newStr = newStr.Substring(0, newStrIndex);
+                                dashIndex = sizeText.IndexOf('-');
+                                sizeText = sizeText.Substring(0, dashIndex);
                             }
-                            newInt = Convert.ToInt32(newStr);
+                            tableSize = Convert.ToInt32(sizeText);
 
-                            newStr = softStarters[0].Type;
-                            newStrIndex = newStr.IndexOf('-');
-                            newStr = newStr.Substring(4, newStrIndex + 1 - 4);
-                            if (newStr.EndsWith("-") == true)
+                            sizeText = softStarters[0].Type;
+                            dashIndex = sizeText.IndexOf('-');
+                            sizeText = sizeText.Substring(4, dashIndex + 1 - 4);
+                            if (sizeText.EndsWith("-") == true)
                             {
-                                newStrIndex = newStr.IndexOf('-');
-                                newStr = newStr.Substring(0, newStrIndex);
+                                dashIndex = sizeText.IndexOf('-');
+                                sizeText = sizeText.Substring(0, dashIndex);
                             }
-                            oldInt = Convert.ToInt32(newStr);
+                            starterSize = Convert.ToInt32(sizeText);
 
                             // The table size is at least the size of the best remaining unit, so
                             // the table's type wins and smaller units are dropped. Otherwise the
                             // earlier checks already rejected that size, and the larger surviving
                             // unit is reported.
-                            if (oldInt <= newInt)
+                            if (starterSize <= tableSize)
                             {
-                                RemoveSoftStarterBelowRange(softStarters, data2);
-                                outputProperties.TypeDesignation = data2[1];
+                                RemoveSoftStarterBelowRange(softStarters, insideDeltaRow);
+                                outputProperties.TypeDesignation = insideDeltaRow[1];
                             }
                             else
                             {
@@ -206,36 +206,36 @@ namespace BelveVik.Softstarter.PSTX
                     else
                     {
                         outputProperties.RatedCurrent = DeratingSSCurrent(inlineCurrent);
-                        if (data1.Length == 0)
+                        if (inlineRow.Length == 0)
                         {
                             outputProperties.TypeDesignation = "";
                         }
                         else
                         {
-                            newStr = data1[1];
-                            newStrIndex = newStr.IndexOf('-');
-                            newStr = newStr.Substring(4, newStrIndex + 1 - 4);
-                            if (newStr.EndsWith("-") == true)
+                            sizeText = inlineRow[1];
+                            dashIndex = sizeText.IndexOf('-');
+                            sizeText = sizeText.Substring(4, dashIndex + 1 - 4);
+                            if (sizeText.EndsWith("-") == true)
                             {
-                                newStrIndex = newStr.IndexOf('-');
-                                newStr = newStr.Substring(0, newStrIndex);
+                                dashIndex = sizeText.IndexOf('-');
+                                sizeText = sizeText.Substring(0, dashIndex);
                             }
-                            newInt = Convert.ToInt32(newStr);
+                            tableSize = Convert.ToInt32(sizeText);
 
-                            newStr = softStarters[0].Type;
-                            newStrIndex = newStr.IndexOf('-');
-                            newStr = newStr.Substring(4, newStrIndex + 1 - 4);
-                            if (newStr.EndsWith("-") == true)
+                            sizeText = softStarters[0].Type;
+                            dashIndex = sizeText.IndexOf('-');
+                            sizeText = sizeText.Substring(4, dashIndex + 1 - 4);
+                            if (sizeText.EndsWith("-") == true)
                             {
-                                newStrIndex = newStr.IndexOf('-');
-                                newStr = newStr.Substring(0, newStrIndex);
+                                dashIndex = sizeText.IndexOf('-');
+                                sizeText = sizeText.Substring(0, dashIndex);
                             }
-                            oldInt = Convert.ToInt32(newStr);
+                            starterSize = Convert.ToInt32(sizeText);
 
-                            if (oldInt <= newInt)
+                            if (starterSize <= tableSize)
                             {
-                                RemoveSoftStarterBelowRange(softStarters, data1);
-                                outputProperties.TypeDesignation = data1[1];
+                                RemoveSoftStarterBelowRange(softStarters, inlineRow);
+                                outputProperties.TypeDesignation = inlineRow[1];
                             }
                             else
                             {
