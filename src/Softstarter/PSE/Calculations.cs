@@ -29,9 +29,9 @@ namespace BelveVik.Softstarter.PSE
 		public override void Calculate(CalculationMethods calcMethod)
 		{
             string NEMAName;
-            int NEMAPos1;
+            int NEMASize;
             string olName;
-            int olPos1;
+            int olSize;
 
             string[] strArray = new string[0];
 			double ratedCurrent2 = 0;
@@ -150,7 +150,7 @@ namespace BelveVik.Softstarter.PSE
                         {
                             NEMAName = NEMAName.Substring(0, 2);
                         }
-                        NEMAPos1 = System.Convert.ToInt32(NEMAName);
+                        NEMASize = System.Convert.ToInt32(NEMAName);
 
                         olName = softStarters[0].Type;
                         olName = olName.Substring(3, 3);
@@ -159,10 +159,10 @@ namespace BelveVik.Softstarter.PSE
                             olName = olName.Substring(0, 2);
                         }
 
-                        olPos1 = System.Convert.ToInt32(olName);
+                        olSize = System.Convert.ToInt32(olName);
                         // If the remaining first starter is not larger than the NEMA type, the
                         // NEMA type is reported and the list is trimmed so it becomes entry 0.
-                        if (olPos1 <= NEMAPos1)
+                        if (olSize <= NEMASize)
                         {
                             RemoveSoftStarterBelowRange(softStarters, strArray);
                             outputProperties.TypeDesignation = strArray[1];

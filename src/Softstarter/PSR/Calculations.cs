@@ -36,11 +36,11 @@ namespace BelveVik.Softstarter.PSR
         {
             string inStr = null;
             string NEMAName;
-            int NEMAPos1;
-			int olPos1;
-			int olPos;
+            int NEMASize;
+			int NEMADashIndex;
+			int olDashIndex;
             string olName;
-            int NEMAPos2;
+            int olSize;
 
             string[] strArray = new string[0];
             double ratedCurrent2 = 0;
@@ -163,20 +163,20 @@ namespace BelveVik.Softstarter.PSR
 
                         // The number runs from character 3 up to the first '-', so any digit count
                         // works. A '-' must exist at index 3 or later.
-                        olPos1 = NEMAName.IndexOf("-");
-                        NEMAName = NEMAName.Substring(0, olPos1);
+                        NEMADashIndex = NEMAName.IndexOf("-");
+                        NEMAName = NEMAName.Substring(0, NEMADashIndex);
                         NEMAName = NEMAName.Substring(3, NEMAName.Length - 3);
-                        NEMAPos1 = System.Convert.ToInt32(NEMAName);
+                        NEMASize = System.Convert.ToInt32(NEMAName);
 
                         olName = softStarters[0].Type;
 
-						olPos = olName.IndexOf("-");
-                        olName = olName.Substring(0, olPos);
+						olDashIndex = olName.IndexOf("-");
+                        olName = olName.Substring(0, olDashIndex);
 						olName = olName.Substring(3, olName.Length - 3);
-                        NEMAPos2 = System.Convert.ToInt32(olName);
+                        olSize = System.Convert.ToInt32(olName);
                         // If the remaining first starter is not larger than the NEMA type, the
                         // NEMA type is reported and the list is trimmed to start at it.
-                        if (NEMAPos2 <= NEMAPos1)
+                        if (olSize <= NEMASize)
                         {
                             RemoveSoftStarterBelowRange(softStarters, strArray);
                             outputProperties.TypeDesignation = strArray[1];
