@@ -135,13 +135,13 @@ namespace BelveVik.Data
             // deserialize the contents of the file
             using (FileStream f = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
-                byte[] encriptedBuffer = new byte[f.Length];
-                byte[] decriptedBuffer;
-                f.Read(encriptedBuffer, 0, (int)f.Length);
+                byte[] encryptedBuffer = new byte[f.Length];
+                byte[] decryptedBuffer;
+                f.Read(encryptedBuffer, 0, (int)f.Length);
 
-                decriptedBuffer = Decode(encriptedBuffer);
+                decryptedBuffer = Decode(encryptedBuffer);
 
-                MemoryStream ms = new MemoryStream(decriptedBuffer);
+                MemoryStream ms = new MemoryStream(decryptedBuffer);
 
                 XmlSerializer xml = new XmlSerializer(type);
                 retObj = xml.Deserialize(ms);
