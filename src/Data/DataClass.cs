@@ -218,7 +218,7 @@ namespace BelveVik.Data
             return bMsg;
         }
 
-        public void DecryptText11()
+        public void DecryptLastReadFileToCsv()
         {
             string inputFile = fname;
             string oFName, outputFile;
