@@ -13,7 +13,7 @@ namespace BelveVik.Data
         /// <returns>Available languages</returns>
         public static List<CultureInfo> GetAvailableLanguages()
         {
-            List<CultureInfo> dirArr = new List<CultureInfo>();
+            List<CultureInfo> languages = new List<CultureInfo>();
             DirectoryInfo dir = new DirectoryInfo(System.Windows.Forms.Application.StartupPath);
 
             // each subfolder is language dependent
@@ -23,7 +23,7 @@ namespace BelveVik.Data
             CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.AllCultures);
 
             // always add the invariant culture
-            dirArr.Add(CultureInfo.InvariantCulture);
+            languages.Add(CultureInfo.InvariantCulture);
 
             foreach (DirectoryInfo subDir in dirs)
             {
@@ -31,12 +31,12 @@ namespace BelveVik.Data
                 {
                     if (subDir.Name == culture.Name)
                     {
-                        dirArr.Add(culture);
+                        languages.Add(culture);
                     }
                 }
             }
 
-            return dirArr;
+            return languages;
         }
 
 
