@@ -37,7 +37,7 @@ namespace BelveVik.Softstarter.PSE
 			double ratedCurrent2 = 0;
 
             // Power is converted from kW to hp because the NEMA tables are indexed in hp.
-            double ratedPower = System.Convert.ToDouble(MetricConversion.ConvertKwToHp(ProjectClass.RatedPower.Value));
+            double ratedPowerHp = System.Convert.ToDouble(MetricConversion.ConvertKwToHp(ProjectClass.RatedPower.Value));
             int mSMainVoltage = ProjectClass.MainVoltage.Value;
 
             this.calcMethod = calcMethod;
@@ -74,9 +74,9 @@ namespace BelveVik.Softstarter.PSE
                     {
                         case 208:
                         case 240:
-                            if (ratedPower <= 150)
+                            if (ratedPowerHp <= 150)
                             {
-                                strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPower);
+                                strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                                 // Parsed with the current culture.
                                 ratedCurrent2 = System.Convert.ToDouble(strArray[2]);
                             }
@@ -84,17 +84,17 @@ namespace BelveVik.Softstarter.PSE
                             break;
                         case 415:
                         case 480:
-                            if (ratedPower <= 250)
+                            if (ratedPowerHp <= 250)
                             {
-                                strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPower);
+                                strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                                 ratedCurrent2 = System.Convert.ToDouble(strArray[2]);
                             }
 
                             break;
                         case 600:
-                            if (ratedPower <= 300)
+                            if (ratedPowerHp <= 300)
                             {
-                                strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPower);
+                                strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                                 ratedCurrent2 = System.Convert.ToDouble(strArray[2]);
                             }
                             break;

@@ -45,7 +45,7 @@ namespace BelveVik.Softstarter.PSR
             string[] strArray = new string[0];
             double ratedCurrent2 = 0;
 
-            double ratedPower = System.Convert.ToDouble(MetricConversion.ConvertKwToHp(ProjectClass.RatedPower.Value));
+            double ratedPowerHp = System.Convert.ToDouble(MetricConversion.ConvertKwToHp(ProjectClass.RatedPower.Value));
 			int mSMainVoltage = ProjectClass.MainVoltage.Value;
 
             this.calcMethod = calcMethod;
@@ -77,9 +77,9 @@ namespace BelveVik.Softstarter.PSR
 						    case 208:
                                 // The hp limits per voltage are 75, 100, 200 and 250, lower than
                                 // in the PSE family.
-                                if (ratedPower <= 75)
+                                if (ratedPowerHp <= 75)
 						        {
-                                    strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPower);
+                                    strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                                     inStr = strArray[2];
                                     inStr = inStr.Replace(".", strDecimal);
 						            ratedCurrent2 = System.Convert.ToDouble(inStr);
@@ -88,9 +88,9 @@ namespace BelveVik.Softstarter.PSR
 					            break;
 							//' 240V
 						    case 240:
-                                if (ratedPower <= 100)
+                                if (ratedPowerHp <= 100)
 						        {
-                                    strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPower);
+                                    strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                                     inStr = strArray[2];
                                     inStr = inStr.Replace(".", strDecimal);
 						            ratedCurrent2 = System.Convert.ToDouble(inStr);
@@ -100,9 +100,9 @@ namespace BelveVik.Softstarter.PSR
 							//' 415V, 480V
 						    case 415:
 						    case 480:
-                                if (ratedPower <= 200)
+                                if (ratedPowerHp <= 200)
 						        {
-                                    strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPower);
+                                    strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                                     inStr = strArray[2];
                                     inStr = inStr.Replace(".", strDecimal);
 						            ratedCurrent2 = System.Convert.ToDouble(inStr);
@@ -111,9 +111,9 @@ namespace BelveVik.Softstarter.PSR
 					            break;
 							//' 600V
 						    case 600:
-                                if (ratedPower <= 250)
+                                if (ratedPowerHp <= 250)
 						        {
-                                    strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPower);
+                                    strArray = ImperialCurrents.GetSoftstarterInlineCurrent(mSMainVoltage.ToString(), softStarters[0].Type, ratedPowerHp);
                                     inStr = strArray[2];
                                     inStr = inStr.Replace(".", strDecimal);
 						            ratedCurrent2 = System.Convert.ToDouble(inStr);
