@@ -146,7 +146,7 @@ namespace BelveVik.Softstarter.PSE
                         // The type number is taken from characters 3 to 5. A trailing '-' marks a
                         // two-digit number and is dropped.
                         NEMAName = NEMAName.Substring(3, 3);
-                        if (NEMAName.EndsWith(System.Convert.ToString('-')))
+                        if (NEMAName.EndsWith("-"))
                         {
                             NEMAName = NEMAName.Substring(0, 2);
                         }
@@ -154,7 +154,7 @@ namespace BelveVik.Softstarter.PSE
 
                         olName = softStarters[0].Type;
                         olName = olName.Substring(3, 3);
-                        if (olName.EndsWith(System.Convert.ToString('-')))
+                        if (olName.EndsWith("-"))
                         {
                             olName = olName.Substring(0, 2);
                         }
