@@ -57,7 +57,7 @@ namespace BelveVik.Data
             byte[] dstBuffer;
             byte[] decodeBuffer;
             MemoryStream ms;
-            using (FileStream f = fs = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.ReadWrite))
+            using (FileStream f = new System.IO.FileStream(fileName, FileMode.Open, FileAccess.ReadWrite))
             {
                 dstBuffer = new byte[f.Length];
                 f.Read(dstBuffer, 0, (int)f.Length);
