@@ -224,7 +224,7 @@ namespace BelveVik
 						// 9549·P/n. For 7.5 kW at 1458 rpm that is 225000 / 4580.4 ≈ 49.1 N·m. It
 						// is turned back into lb-ft so this column matches the 60 Hz rows. A
 						// catalogue speed of zero gives an infinite torque.
-						rtdTnNM = Math.Round(30000 * rtdPkw / (3.141592653589793 * rtdSpeed4P), 1);
+						rtdTnNM = Math.Round(30000 * rtdPkw / (Math.PI * rtdSpeed4P), 1);
 						rtdTnLBFT = Convert.ToDouble(MetricConversion.ConvertNmToLbft(rtdTnNM));
 
 						String[] items = new String[5];
@@ -306,7 +306,7 @@ namespace BelveVik
 					{
 						rtdSpeed4P = Convert.ToInt32(aVelnerixMotorDataType.VelnerixMotorProperties.RtdSpeed400 / 1.2);
 						rtdPkw = Convert.ToDouble(MetricConversion.ConvertHpToKw(aVelnerixMotorDataType.VelnerixMotorProperties.RtdPower));
-						rtdTnNM = Math.Round(30000 * rtdPkw / (3.141592653589793 * rtdSpeed4P), 1);
+						rtdTnNM = Math.Round(30000 * rtdPkw / (Math.PI * rtdSpeed4P), 1);
 						rtdTnLBFT = Convert.ToDouble(MetricConversion.ConvertNmToLbft(rtdTnNM));
 
 						String[] items = new String[5];
@@ -418,7 +418,7 @@ namespace BelveVik
 
 				if (ProjectClass.Frequency == 50)
 				{
-					dblVal = Math.Round(30000 * this.motors.SelectedMotor.MotorData.RtdPower / (3.141592653589793 * this.motors.SelectedMotor.MotorData.RtdSpeed400), 1);
+					dblVal = Math.Round(30000 * this.motors.SelectedMotor.MotorData.RtdPower / (Math.PI * this.motors.SelectedMotor.MotorData.RtdSpeed400), 1);
 					this.motors.SelectedMotor.MotorData.RtdTn = dblVal;
 				}
 				else
@@ -503,7 +503,7 @@ namespace BelveVik
 				{
 					// This uses the unrounded speed quotient rather than the whole rpm stored
 					// above, so the result can differ slightly from the NEMA calculation.
-					dblVal = Math.Round(30000 * this.motors.SelectedMotor.MotorData.RtdPower / (3.141592653589793 * (this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdSpeed400 / 1.2)), 1);
+					dblVal = Math.Round(30000 * this.motors.SelectedMotor.MotorData.RtdPower / (Math.PI * (this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdSpeed400 / 1.2)), 1);
 					this.motors.SelectedMotor.MotorData.RtdTn = dblVal;
 				}
 				else
