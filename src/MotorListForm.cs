@@ -218,7 +218,7 @@ namespace BelveVik
 						// Scales the 60 Hz catalogue speed to 50 Hz by the frequency ratio 60/50 =
 						// 1.2. For example, 1750 rpm becomes 1458; Convert.ToInt32 rounds to the
 						// nearest whole rpm.
-						rtdSpeed4P = Convert.ToInt32(nemaMotorDataType.NEMAMotorProperties.RtdSpeed400 / 1.2);
+						rtdSpeed4P = Convert.ToInt32(nemaMotorDataType.NEMAMotorProperties.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant);
 						rtdPkw = Convert.ToDouble(MetricConversion.ConvertHpToKw(nemaMotorDataType.NEMAMotorProperties.RtdPower));
 						// Rated torque in N·m from kW and rpm is T = 30000·P/(π·n), the same as
 						// 9549·P/n. For 7.5 kW at 1458 rpm that is 225000 / 4580.4 ≈ 49.1 N·m. It
@@ -304,7 +304,7 @@ namespace BelveVik
 					// Fix for 50 Hz motors
 					if (ProjectClass.Frequency.Value == 50)
 					{
-						rtdSpeed4P = Convert.ToInt32(aVelnerixMotorDataType.VelnerixMotorProperties.RtdSpeed400 / 1.2);
+						rtdSpeed4P = Convert.ToInt32(aVelnerixMotorDataType.VelnerixMotorProperties.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant);
 						rtdPkw = Convert.ToDouble(MetricConversion.ConvertHpToKw(aVelnerixMotorDataType.VelnerixMotorProperties.RtdPower));
 						rtdTnNM = Math.Round(30000 * rtdPkw / (Math.PI * rtdSpeed4P), 1);
 						rtdTnLBFT = Convert.ToDouble(MetricConversion.ConvertNmToLbft(rtdTnNM));
@@ -405,7 +405,7 @@ namespace BelveVik
 				this.motors.SelectedMotor.MotorData.RtdIst400 = (double)this.nemaMotors.SelectedMotor.NEMAMotorData.RtdIst400 / 100.0;
 				this.motors.SelectedMotor.MotorData.RtdNmax = this.nemaMotors.SelectedMotor.NEMAMotorData.RtdNmax;
 				this.motors.SelectedMotor.MotorData.RtdNmin = this.nemaMotors.SelectedMotor.NEMAMotorData.RtdNmin;
-				this.motors.SelectedMotor.MotorData.RtdSpeed400 = Convert.ToInt32(this.nemaMotors.SelectedMotor.NEMAMotorData.RtdSpeed400 / 1.2);
+				this.motors.SelectedMotor.MotorData.RtdSpeed400 = Convert.ToInt32(this.nemaMotors.SelectedMotor.NEMAMotorData.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant);
 
 				dblVal = Convert.ToDouble(MetricConversion.ConvertLbftToKgm(this.nemaMotors.SelectedMotor.NEMAMotorData.Jrot));
 				this.motors.SelectedMotor.MotorData.Jrot = Math.Round(dblVal, 1);
@@ -491,7 +491,7 @@ namespace BelveVik
 				this.motors.SelectedMotor.MotorData.RtdIst400 = Math.Round(this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdIst400 / this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdIn400, 2);
 				this.motors.SelectedMotor.MotorData.RtdNmax = this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdNmax;
 				this.motors.SelectedMotor.MotorData.RtdNmin = this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdNmin;
-				this.motors.SelectedMotor.MotorData.RtdSpeed400 = Convert.ToInt32(this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdSpeed400 / 1.2);
+				this.motors.SelectedMotor.MotorData.RtdSpeed400 = Convert.ToInt32(this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant);
 
 				dblVal = Convert.ToDouble(MetricConversion.ConvertLbftToKgm(this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.Jrot));
 				this.motors.SelectedMotor.MotorData.Jrot = Math.Round(dblVal, 1);
@@ -503,7 +503,7 @@ namespace BelveVik
 				{
 					// This uses the unrounded speed quotient rather than the whole rpm stored
 					// above, so the result can differ slightly from the NEMA calculation.
-					dblVal = Math.Round(30000 * this.motors.SelectedMotor.MotorData.RtdPower / (Math.PI * (this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdSpeed400 / 1.2)), 1);
+					dblVal = Math.Round(30000 * this.motors.SelectedMotor.MotorData.RtdPower / (Math.PI * (this.velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant)), 1);
 					this.motors.SelectedMotor.MotorData.RtdTn = dblVal;
 				}
 				else

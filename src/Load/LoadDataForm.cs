@@ -115,7 +115,7 @@ namespace BelveVik.Load
             {
                 // At 60 Hz the stored rated speed is scaled by 1.2, so 1460 becomes 1752.
                 // Convert.ToInt32 rounds to nearest, with halves going to even.
-                this.loadProperties.MotorSpeed = Convert.ToInt32(rtdFreqSpeed * 1.2);
+                this.loadProperties.MotorSpeed = Convert.ToInt32(rtdFreqSpeed * StaticClass.ConvertSpeedFrom50to60HzConstant);
                 freqSpeed = this.loadProperties.MotorSpeed;
             }
             else

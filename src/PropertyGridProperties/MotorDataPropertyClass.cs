@@ -365,7 +365,7 @@ namespace BelveVik.PropertyGridProperties
       {
         // Convert.ToInt32 rounds to the nearest integer, halves to even. For example, 1750 / 1.2 =
         // 1458.33 becomes 1458.
-        this.motor.MotorData.RtdSpeed400 = Convert.ToInt32(this.ratedSpeed / 1.2);
+        this.motor.MotorData.RtdSpeed400 = Convert.ToInt32(this.ratedSpeed / StaticClass.ConvertSpeedFrom50to60HzConstant);
       }
       else
       {
