@@ -402,7 +402,7 @@ namespace BelveVik
 				// just copied.
 				this.motors.SelectedMotor.MotorData.RtdIn400Org = this.motors.SelectedMotor.MotorData.RtdIn400;
 				// The NEMA figure is divided by 100 to give a multiple, so 650 becomes 6.5.
-				this.motors.SelectedMotor.MotorData.RtdIst400 = (double)this.nemaMotors.SelectedMotor.NEMAMotorData.RtdIst400 / 100.0;
+				this.motors.SelectedMotor.MotorData.RtdIst400 = this.nemaMotors.SelectedMotor.NEMAMotorData.RtdIst400 / 100.0;
 				this.motors.SelectedMotor.MotorData.RtdNmax = this.nemaMotors.SelectedMotor.NEMAMotorData.RtdNmax;
 				this.motors.SelectedMotor.MotorData.RtdNmin = this.nemaMotors.SelectedMotor.NEMAMotorData.RtdNmin;
 				this.motors.SelectedMotor.MotorData.RtdSpeed400 = Convert.ToInt32(this.nemaMotors.SelectedMotor.NEMAMotorData.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant);
@@ -430,10 +430,10 @@ namespace BelveVik
 				dblVal = Convert.ToDouble(MetricConversion.ConvertLbftToNm(this.nemaMotors.SelectedMotor.NEMAMotorData.RtdTmin));
 				this.motors.SelectedMotor.MotorData.RtdTmin = Math.Round(dblVal, 1);
 
-				dblVal = (double)this.nemaMotors.SelectedMotor.NEMAMotorData.RtdTmax400 / 100.0;
+				dblVal = this.nemaMotors.SelectedMotor.NEMAMotorData.RtdTmax400 / 100.0;
 				this.motors.SelectedMotor.MotorData.RtdTmax400 = dblVal;
 
-				dblVal = (double)this.nemaMotors.SelectedMotor.NEMAMotorData.RtdTst400 / 100.0;
+				dblVal = this.nemaMotors.SelectedMotor.NEMAMotorData.RtdTst400 / 100.0;
 				this.motors.SelectedMotor.MotorData.RtdTst400 = dblVal;
 
 				this.motors.SelectedMotor.MotorData.RtdVolt = this.nemaMotors.SelectedMotor.NEMAMotorData.RtdVolt;

@@ -169,7 +169,7 @@ namespace BelveVik.Graphics
             // tempYMin is 200, so each percent is 1 pixel and 100 % lands on 200.
             double tempYMin = yMaxHitPoint + (yAxisPixels - yMinPowerLoad);
 
-            double newYMinPercentPixels = (double)(yMin - tempYMin) / 100;
+            double newYMinPercentPixels = (yMin - tempYMin) / 100;
 
             for (int i = 0; i < StaticClass.NumberOfPoints; i++)
             {
