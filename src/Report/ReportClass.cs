@@ -50,8 +50,7 @@ namespace BelveVik.Report
             // Resource keys for load types are the prefix plus the load key with its spaces
             // removed; a key with no matching resource gives a null load type name in the report.
             string p = StaticClass.TypeOfLoadResourcePrefix + typeOfLoadKey.Replace(" ", "");
-            string typeOfLoadName = BelveVik.ResourceFiles.MainForm.MainFormTexts.ResourceManager.GetString(p);
-            this.typeOfLoadName = typeOfLoadName;
+            this.typeOfLoadName = BelveVik.ResourceFiles.MainForm.MainFormTexts.ResourceManager.GetString(p);
             // Word is started as soon as the object is created, before ShowReport is called, so
             // creating a report always costs a Word start.
             this.InitWord();
@@ -162,8 +161,7 @@ namespace BelveVik.Report
         private string GetAppVersion()
         {
             // Get version from app properties
-            string version = System.Windows.Forms.Application.ProductVersion;
-            return version;
+            return System.Windows.Forms.Application.ProductVersion;
         }
 
         /// <summary>
