@@ -89,7 +89,7 @@ namespace BelveVik.Report
         /// </summary>
         public void CloseReport()
         {
-            string CkeckFile = System.Windows.Forms.Application.StartupPath + "\\" + Settings.Default.ReportTemplateFullPath;
+            string checkFile = System.Windows.Forms.Application.StartupPath + "\\" + Settings.Default.ReportTemplateFullPath;
             object SaveChanges = WdSaveOptions.wdDoNotSaveChanges;
             this.word.Documents.Close(ref SaveChanges, ref this.missingValue, ref this.missingValue);
             this.word.Quit(ref SaveChanges, ref this.missingValue, ref this.missingValue);
@@ -282,7 +282,7 @@ namespace BelveVik.Report
             this.SetBookmarkValue("Load_MomentOfInertiaTransformedToShaft", ProjectClass.MotorShaft.Value);
             if (ProjectClass.NEMASelected)
             {
-                dblVal = Convert.ToDouble(MetricConversion.ConvertKgmToLbft(ProjectClass.LoadShaft.Value)); ;
+                dblVal = Convert.ToDouble(MetricConversion.ConvertKgmToLbft(ProjectClass.LoadShaft.Value));
                 this.SetBookmarkValue("Load_MomentOfInertia", dblVal);
             }
             else
