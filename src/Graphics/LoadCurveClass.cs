@@ -157,13 +157,13 @@ namespace BelveVik.Graphics
         /// The input Y values are percentages of full load; they are mapped to pixels so that 100 %
         /// lands at powerInService percent of the span between yMin and the hit point.
         /// </summary>
-        private Points FindLoadYPoints(Points loadPoints, Points calcLoadPoints, double yMaxHitPoint, int powerInServie)
+        private Points FindLoadYPoints(Points loadPoints, Points calcLoadPoints, double yMaxHitPoint, int powerInService)
         {
             double yAxisPixels = (yMin - yMaxHitPoint);
             double loadPercentPixels = yAxisPixels / 100;
 
             // now there is no problem defining load on y axis
-            double yMinPowerLoad = loadPercentPixels * powerInServie;
+            double yMinPowerLoad = loadPercentPixels * powerInService;
 
             // Example: with yMin 300, hit point 100 and 50 % in service, the span is 200 and
             // tempYMin is 200, so each percent is 1 pixel and 100 % lands on 200.

@@ -375,17 +375,17 @@ namespace BelveVik.Load
         {  
             // Raises the form's own KeyPress event, not the textbox's.
             base.OnKeyPress(e);  
-            string strDecimalSeperator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            string strDecimalSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             // char.Parse throws FormatException if the culture's separator is longer than one
             // character.
-            char chDecimalSeperator = char.Parse(strDecimalSeperator);
+            char chDecimalSeparator = char.Parse(strDecimalSeparator);
             bool IsDecimalAllowed = false;
             bool blnIsAcceptable = false;
 
-            if (e.KeyChar == chDecimalSeperator)  
+            if (e.KeyChar == chDecimalSeparator)  
             {  
                 // A second separator is rejected, so the text holds at most one.
-                if ((sender as TextBox).Text.IndexOf(chDecimalSeperator) >= 0)  
+                if ((sender as TextBox).Text.IndexOf(chDecimalSeparator) >= 0)  
                 {  
                     IsDecimalAllowed = false;  
                 }  
