@@ -296,12 +296,12 @@ namespace BelveVik.Load
         //*******************************************************************************************************************
         private void speedLoadShaftTextBox_TextChanged(object sender, System.EventArgs e)
         {
-            string newLoadShaftTextBoxValue = this.speedLoadShaftTextBox.Text;
+            string newSpeedLoadShaftTextBoxValue = this.speedLoadShaftTextBox.Text;
             int result;
             bool pass;
             // Only whole numbers parse. Text with a decimal separator, which the key filter lets
             // through, fails here and the previous speed is kept.
-            pass = int.TryParse(newLoadShaftTextBoxValue, out result);
+            pass = int.TryParse(newSpeedLoadShaftTextBoxValue, out result);
             if (pass)
             {
                 this.loadProperties.LoadSpeed = result;
