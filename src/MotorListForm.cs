@@ -165,7 +165,7 @@ namespace BelveVik
 			ListViewItem selectedNEMA_MotorListViewItem = null;
 			ListViewItem selectedVelnerix_MotorListViewItem = null;
 
-			int rtdSpeed4P = 0;
+			int rtdSpeed50Hz = 0;
 			double rtdTnNM = 0.0;
 			double rtdTnLBFT = 0.0;
 			double rtdPkw = 0.0;
@@ -218,13 +218,13 @@ namespace BelveVik
 						// Scales the 60 Hz catalogue speed to 50 Hz by the frequency ratio 60/50 =
 						// 1.2. For example, 1750 rpm becomes 1458; Convert.ToInt32 rounds to the
 						// nearest whole rpm.
-						rtdSpeed4P = Convert.ToInt32(nemaMotorDataType.NEMAMotorProperties.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant);
+						rtdSpeed50Hz = Convert.ToInt32(nemaMotorDataType.NEMAMotorProperties.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant);
 						rtdPkw = Convert.ToDouble(MetricConversion.ConvertHpToKw(nemaMotorDataType.NEMAMotorProperties.RtdPower));
 						// Rated torque in N·m from kW and rpm is T = 30000·P/(π·n), the same as
 						// 9549·P/n. For 7.5 kW at 1458 rpm that is 225000 / 4580.4 ≈ 49.1 N·m. It
 						// is turned back into lb-ft so this column matches the 60 Hz rows. A
 						// catalogue speed of zero gives an infinite torque.
-						rtdTnNM = Math.Round(30000 * rtdPkw / (Math.PI * rtdSpeed4P), 1);
+						rtdTnNM = Math.Round(30000 * rtdPkw / (Math.PI * rtdSpeed50Hz), 1);
 						rtdTnLBFT = Convert.ToDouble(MetricConversion.ConvertNmToLbft(rtdTnNM));
 
 						String[] items = new String[5];
@@ -233,7 +233,7 @@ namespace BelveVik
 						// torque are recalculated, and the current is shown as catalogued.
 						items[0] = nemaMotorDataType.NEMAMotorProperties.RtdPower.ToString();
 						items[1] = nemaMotorDataType.TypeDesignation;
-						items[2] = rtdSpeed4P.ToString();
+						items[2] = rtdSpeed50Hz.ToString();
 						items[3] = nemaMotorDataType.NEMAMotorProperties.RtdIn400.ToString();
 						items[4] = rtdTnLBFT.ToString();
 
@@ -250,12 +250,12 @@ namespace BelveVik
 					{
 						// Handling 60 Hz motors
 						// if voltage is not in the imperial current list return
-						double ImperialCurrent = ImperialCurrents.GetClosestMotorCurrent(voltage, rtdPkw);
+						double imperialCurrent = ImperialCurrents.GetClosestMotorCurrent(voltage, rtdPkw);
 
 						// A zero current means the voltage has no match. Returning here ends Load
 						// entirely, so the NEMA pre-selection and the whole Velnerix list are
 						// skipped, while rows already added stay in the list.
-						if (ImperialCurrent == 0.0)
+						if (imperialCurrent == 0.0)
 						{
 							MessageBox.Show("There are no Imperial motors for the voltage and frequency specified");
 
@@ -264,7 +264,7 @@ namespace BelveVik
 
 						// This overwrites the current in the catalogue entry itself, not only in
 						// the displayed row, so later reads of this entry see the looked-up value.
-						nemaMotorDataType.NEMAMotorProperties.RtdIn400 = ImperialCurrent;
+						nemaMotorDataType.NEMAMotorProperties.RtdIn400 = imperialCurrent;
 
 						String[] items = new String[5];
 
@@ -304,16 +304,16 @@ namespace BelveVik
 					// Fix for 50 Hz motors
 					if (ProjectClass.Frequency.Value == 50)
 					{
-						rtdSpeed4P = Convert.ToInt32(aVelnerixMotorDataType.VelnerixMotorProperties.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant);
+						rtdSpeed50Hz = Convert.ToInt32(aVelnerixMotorDataType.VelnerixMotorProperties.RtdSpeed400 / StaticClass.ConvertSpeedFrom50to60HzConstant);
 						rtdPkw = Convert.ToDouble(MetricConversion.ConvertHpToKw(aVelnerixMotorDataType.VelnerixMotorProperties.RtdPower));
-						rtdTnNM = Math.Round(30000 * rtdPkw / (Math.PI * rtdSpeed4P), 1);
+						rtdTnNM = Math.Round(30000 * rtdPkw / (Math.PI * rtdSpeed50Hz), 1);
 						rtdTnLBFT = Convert.ToDouble(MetricConversion.ConvertNmToLbft(rtdTnNM));
 
 						String[] items = new String[5];
 
 						items[0] = aVelnerixMotorDataType.VelnerixMotorProperties.RtdPower.ToString();
 						items[1] = aVelnerixMotorDataType.TypeDesignation;
-						items[2] = rtdSpeed4P.ToString();
+						items[2] = rtdSpeed50Hz.ToString();
 						items[3] = aVelnerixMotorDataType.VelnerixMotorProperties.RtdIn400.ToString();
 						items[4] = rtdTnLBFT.ToString();
 
