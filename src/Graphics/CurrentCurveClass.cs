@@ -72,17 +72,17 @@ namespace BelveVik.Graphics
         public void DefinePSRMotorCurrentCurve(List<Points> pointList, double ratedStartingCurrent, double ratedStartingCurrentWithSoftstarter)
         {
             Points dolP = FindXPoints(pointList[0]);
-            Points psrP = FindXPoints(pointList[1]);
-            Points psP = FindXPoints(pointList[4]);
-            Points psP1 = FindXPoints(pointList[5]);
-            Points psP2 = FindXPoints(pointList[6]);
+            Points ssP = FindXPoints(pointList[1]);
+            Points psrP1 = FindXPoints(pointList[4]);
+            Points psrP2 = FindXPoints(pointList[5]);
+            Points psrP3 = FindXPoints(pointList[6]);
 
-            FindPSRCurrentYPoints(dolP, psrP , psP, psP1, psP2, ratedStartingCurrent);
+            FindPSRCurrentYPoints(dolP, ssP , psrP1, psrP2, psrP3, ratedStartingCurrent);
 
             bezier.AddBezier("DOL CURRENT", dolP, dolLineColor, lineWidthForm, BezierClass.LineStyles.Dashed);
-            bezier.AddBezier("PSR ONE CURRENT", psP, psrLineColor, lineWidthForm, BezierClass.LineStyles.Solid);
-            bezier.AddBezier("PSR TWO CURRENT", psP1, psrSecondLineColor, lineWidthForm, BezierClass.LineStyles.Solid);
-            bezier.AddBezier("PSR TWO CURRENT2", psP2, psrSecondLineColor, lineWidthForm, BezierClass.LineStyles.Solid);
+            bezier.AddBezier("PSR ONE CURRENT", psrP1, psrLineColor, lineWidthForm, BezierClass.LineStyles.Solid);
+            bezier.AddBezier("PSR TWO CURRENT", psrP2, psrSecondLineColor, lineWidthForm, BezierClass.LineStyles.Solid);
+            bezier.AddBezier("PSR TWO CURRENT2", psrP3, psrSecondLineColor, lineWidthForm, BezierClass.LineStyles.Solid);
 
             // The three cross lines start at the last DOL point (index NumberOfPoints) and slant 8
             // px right down to yMin. The -2/-1/+1 start offsets and the +10 end keep the gold and
@@ -333,7 +333,7 @@ namespace BelveVik.Graphics
         /// <summary>
         /// Same scaling as FindPSSCurrentYPoints.
         /// </summary>
-        private void FindPSRCurrentYPoints(Points dolP, Points ddP, Points psrP1, Points psrP2, Points psrP3, double ratedStartingCurrent)
+        private void FindPSRCurrentYPoints(Points dolP, Points ssP, Points psrP1, Points psrP2, Points psrP3, double ratedStartingCurrent)
         {
             int diff = (int)(yMin - yMax);
             int value = (int)(yMin - Math.Round(diff / ratedStartingCurrent));
@@ -351,18 +351,18 @@ namespace BelveVik.Graphics
             for (int j = 0; j < StaticClass.NumberOfPoints + 1; j++)
             {
                 dolP[j].Y = Math.Round((maxValue - dolP[j].Y) * zoom) + yMax;
-                ddP[j].Y = Math.Round((maxValue - ddP[j].Y) * zoom) + yMax;
+                ssP[j].Y = Math.Round((maxValue - ssP[j].Y) * zoom) + yMax;
                 psrP1[j].Y = Math.Round((maxValue - psrP1[j].Y) * zoom) + yMax;
                 psrP2[j].Y = Math.Round((maxValue - psrP2[j].Y) * zoom) + yMax;
                 psrP3[j].Y = Math.Round((maxValue - psrP3[j].Y) * zoom) + yMax;
             }
 
-            // ddP keeps its scaled end point. The first two PSR curves end at the DOL height and
-            // the third at the ddP height.
+            // ssP keeps its scaled end point. The first two PSR curves end at the DOL height and
+            // the third at the ssP height.
             dolP[21].Y = dolP[20].Y;
             psrP1[21].Y = dolP[20].Y;
             psrP2[21].Y = dolP[20].Y;
-            psrP3[21].Y = ddP[20].Y;
+            psrP3[21].Y = ssP[20].Y;
         }
 
         /// <summary>
