@@ -322,12 +322,12 @@ namespace BelveVik.Graphics
                 ssP2[j].Y = Math.Round((maxValue - ssP2[j].Y) * zoom) + yMax;
             }
 
-            // Index 21 takes the height of index 20 so each curve ends level. These fixed indices
-            // need at least 22 points.
-            dolP[21].Y = dolP[20].Y;
-            ssP[21].Y = ssP[20].Y;
-            ssP1[21].Y = ssP1[20].Y;
-            ssP2[21].Y = ssP2[20].Y;
+            // The end point takes the height of index 20 so each curve ends level. The fixed index
+            // 20 is the last regular point only while NumberOfPoints is 21.
+            dolP[StaticClass.NumberOfPoints].Y = dolP[20].Y;
+            ssP[StaticClass.NumberOfPoints].Y = ssP[20].Y;
+            ssP1[StaticClass.NumberOfPoints].Y = ssP1[20].Y;
+            ssP2[StaticClass.NumberOfPoints].Y = ssP2[20].Y;
         }
 
         /// <summary>
@@ -359,10 +359,10 @@ namespace BelveVik.Graphics
 
             // ssP keeps its scaled end point. The first two PSR curves end at the DOL height and
             // the third at the ssP height.
-            dolP[21].Y = dolP[20].Y;
-            psrP1[21].Y = dolP[20].Y;
-            psrP2[21].Y = dolP[20].Y;
-            psrP3[21].Y = ssP[20].Y;
+            dolP[StaticClass.NumberOfPoints].Y = dolP[20].Y;
+            psrP1[StaticClass.NumberOfPoints].Y = dolP[20].Y;
+            psrP2[StaticClass.NumberOfPoints].Y = dolP[20].Y;
+            psrP3[StaticClass.NumberOfPoints].Y = ssP[20].Y;
         }
 
         /// <summary>
