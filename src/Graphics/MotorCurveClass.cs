@@ -92,16 +92,16 @@ namespace BelveVik.Graphics
             Point tempTn = new Point(this.torquePointsDOL[17].X - 10,
                 this.ratedTorqueY - 16);
 
-            string tempRtDtpString;
+            string tempRtdTnString;
             if (ProjectClass.NEMASelected)
             {
-                tempRtDtpString = MetricConversion.ConvertNmToLbft(Math.Round(selectedMotor.MotorData.RtdTn, 0));
+                tempRtdTnString = MetricConversion.ConvertNmToLbft(Math.Round(selectedMotor.MotorData.RtdTn, 0));
                 // The string from the conversion is parsed back to round it, so it must parse
                 // under the current culture.
-                p = Convert.ToDouble(tempRtDtpString);
+                p = Convert.ToDouble(tempRtdTnString);
                 p = Math.Round(p, 0);
-                tempRtDtpString = p.ToString();
-                this.texts.AddText("TORQUE VALUE [nm]", tempRtDtpString + " " + ResourceFiles.Report.ReportTexts.TorqueCurve_Lbft, tempTn, Brushes.Black);
+                tempRtdTnString = p.ToString();
+                this.texts.AddText("TORQUE VALUE [nm]", tempRtdTnString + " " + ResourceFiles.Report.ReportTexts.TorqueCurve_Lbft, tempTn, Brushes.Black);
             }
             else
             {
