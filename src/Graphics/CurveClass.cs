@@ -13,7 +13,7 @@ namespace BelveVik.Graphics
     /// </summary>
     public class CurveClass
     {
-        private const int padding = 8;
+        protected const int padding = 8;
 
         private Control control;
         private SystemOfCoordinateClass systemOfCoordinate;

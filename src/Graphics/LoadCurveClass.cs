@@ -187,7 +187,7 @@ namespace BelveVik.Graphics
 
         public void DefineHundredPercentLine()
         {
-            this.hundredPercentLine = new HundredPercentLineClass(8, this.width);
+            this.hundredPercentLine = new HundredPercentLineClass(padding, this.width);
         }
 
         internal void RemoveLoadCurve()
