@@ -21,7 +21,7 @@ namespace BelveVik
 
 		private System.ComponentModel.IContainer components;
 
-		internal SelectedNEMAMotorClass selectedNEMAMotor
+		internal SelectedNEMAMotorClass SelectedNEMAMotor
 		{
 			get
 			{
@@ -29,7 +29,7 @@ namespace BelveVik
 			}
 		}
 
-		internal SelectedVelnerixMotorClass selectedVelnerixMotor
+		internal SelectedVelnerixMotorClass SelectedVelnerixMotor
 		{
 			get
 			{
