@@ -348,7 +348,7 @@ namespace BelveVik
 
             this.ratedPowerTextBox.Text = "11";
             this.ratedPowerTextBox.ReadOnly = false;
-            ProjectClass.RelativeStartingCurrent = 4.0;
+            ProjectClass.RelativeStartingCurrent = StaticClass.DefaultRelativeStartingCurrent;
             this.relativeCurrentTextBox.Text = ProjectClass.RelativeStartingCurrent.ToString();
             // Text set from code raises no Validating or Leave, so both handlers are called
             // directly to store the rated power and copy it into the motor.
@@ -539,7 +539,7 @@ namespace BelveVik
                     return false;
                 }
             }
-            if ((ProjectClass.StartingTime != null) && (ProjectClass.StartingTime > 120.0))
+            if ((ProjectClass.StartingTime != null) && (ProjectClass.StartingTime > StaticClass.MaxStartingTime))
             {
                 return false;
             }
@@ -1530,7 +1530,7 @@ namespace BelveVik
             if ((ProjectClass.RelativeStartingCurrent <= 0) && (ProjectClass.RelativeStartingCurrent != null))
             {
                 motorWillNotStartLabel.Visible = true;
-                ProjectClass.RelativeStartingCurrent = 4.0;
+                ProjectClass.RelativeStartingCurrent = StaticClass.DefaultRelativeStartingCurrent;
                 relativeCurrentTextBox.Text = ProjectClass.RelativeStartingCurrent.ToString();
                 relativeCurrentTextBox.Focus();
             }
@@ -3004,7 +3004,7 @@ namespace BelveVik
             noOfPolesComboBox.Text = "4";
             this.loadShaftTextBox.ReadOnly = true;
             this.typeOfLoadComboBox.SelectedIndex = 0;
-            ProjectClass.RelativeStartingCurrent = 4.0;
+            ProjectClass.RelativeStartingCurrent = StaticClass.DefaultRelativeStartingCurrent;
             this.relativeCurrentTextBox.Text = ProjectClass.RelativeStartingCurrent.ToString();
             this.startsPerHourCheckBox.Checked = false;
             this.intermittencecFactorCheckBox.Checked = false;
@@ -3123,7 +3123,7 @@ namespace BelveVik
             this.typeOfLoadComboBox.DisplayMember = "Value";
             this.typeOfLoadComboBox.ValueMember = "Key";
 
-            ProjectClass.RelativeStartingCurrent = 4.0;
+            ProjectClass.RelativeStartingCurrent = StaticClass.DefaultRelativeStartingCurrent;
             this.relativeCurrentTextBox.Text = ProjectClass.RelativeStartingCurrent.ToString();
             this.startsPerHourCheckBox.Checked = false;
             this.intermittencecFactorCheckBox.Checked = false;
