@@ -711,7 +711,6 @@ namespace BelveVik
 
             double motorShaftValue = 0.0;
             double loadShaftValue = (double)ProjectClass.LoadShaft;
-            double motorJrot = motors.SelectedMotor.MotorData.Jrot;
             double loadShaftSpeed = loads.SelectedLoad.LoadShaftSpeed;
             double motorSpeed = MotorClass.GetMotorSpeed(motors.SelectedMotor.MotorData.RtdSpeed400);
 
@@ -951,7 +950,6 @@ namespace BelveVik
         /// </summary>
         private void VoltageOrFrequenceChanged()
         {
-            int? tmpFrequency = ProjectClass.Frequency;
             ProjectClass.Frequency = ProjectClass.ToNullableInt(frequencyComboBox.Text);
 
             ProjectClass.MainVoltage = ProjectClass.ToNullableInt(mainVoltageComboBox.Text);
@@ -1098,10 +1096,6 @@ namespace BelveVik
             if ((startingTimeTextBox.Focused == false) || (ProjectClass.StartingTime == null) || (ProjectClass.RelativeStartingCurrent == null))
             {
                 return;
-            }
-            else
-            {
-                double test1 = (double)ProjectClass.StartingTime;
             }
 
             // Times above StaticClass.MaxStartingTime are refused and the box is reset to the
