@@ -623,10 +623,7 @@ namespace BelveVik
 
                 if (ProjectClass.NEMASelected)
                 {
-                    double test = (double)ProjectClass.RatedPower;
-                    double Hp;
-
-                    Hp = Convert.ToDouble(MetricConversion.ConvertKwToHp(test));
+                    double Hp = Convert.ToDouble(MetricConversion.ConvertKwToHp((double)ProjectClass.RatedPower));
 
                     // Below 14.7 hp (about 11 kW) the motor inertia comes from VelnerixMotorData,
                     // converted from lb-ft² to kgm². SelectedVelnerixMotor must then be set.
@@ -1121,10 +1118,8 @@ namespace BelveVik
                     absoluteCurrentTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingCurrent.ToString("0.0");
                     if (ProjectClass.NEMASelected)
                     {
-                        string tmpModus = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
-                        absoluteTorqueTextBox.Text = tmpModus;
-                        tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                        relativeTorqueTextBox.Text = tmpModus;
+                        absoluteTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
+                        relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                     }
                     else
                     {
@@ -1158,10 +1153,8 @@ namespace BelveVik
                 absoluteCurrentTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingCurrent.ToString("0.0");
                 if (ProjectClass.NEMASelected)
                 {
-                    string tmpModus = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
-                    absoluteTorqueTextBox.Text = tmpModus;
-                    tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                    relativeTorqueTextBox.Text = tmpModus;
+                    absoluteTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
+                    relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 }
                 else
                 {
@@ -1238,10 +1231,8 @@ namespace BelveVik
             absoluteCurrentTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingCurrent.ToString("0.0");
             if (ProjectClass.NEMASelected)
             {
-                string tmpModus = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
-                absoluteTorqueTextBox.Text = tmpModus;
-                tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                relativeTorqueTextBox.Text = tmpModus;
+                absoluteTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
+                relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
             }
             else
             {
@@ -1577,8 +1568,7 @@ namespace BelveVik
                 this.absoluteCurrentTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingCurrent.ToString("0.0");
                 if (ProjectClass.NEMASelected)
                 {
-                    string tmpModus = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
-                    this.absoluteTorqueTextBox.Text = tmpModus;
+                    this.absoluteTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
                 }
                 else
                 {
@@ -1595,7 +1585,6 @@ namespace BelveVik
         /// </summary>
         private void AbsoluteStartingCurrentChanged()
         {
-            string tmpModus;
             double? tmpStartingCurrent = ProjectClass.ToNullableDouble(absoluteCurrentTextBox.Text);
 
             if ((this.absoluteCurrentTextBox.Focused == true) && (tmpStartingCurrent != null))
@@ -1611,10 +1600,8 @@ namespace BelveVik
                 CalcShowCurves();
                 if (ProjectClass.NEMASelected)
                 {
-                    tmpModus = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
-                    absoluteTorqueTextBox.Text = tmpModus;
-                    tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                    relativeTorqueTextBox.Text = tmpModus;
+                    absoluteTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
+                    relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 }
                 else
                 {
@@ -1689,7 +1676,6 @@ namespace BelveVik
 
         private void AbsoluteStartingTorqueChanged()
         {
-            string tmpModus;
             double? tmpStartingTorque = 0.0;
 
             if (ProjectClass.NEMASelected)
@@ -1720,8 +1706,7 @@ namespace BelveVik
                 this.absoluteCurrentTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingCurrent.ToString("0.0");
                 if (ProjectClass.NEMASelected)
                 {
-                    tmpModus = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                    relativeTorqueTextBox.Text = tmpModus;
+                    relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 }
                 else
                 {
@@ -2799,8 +2784,7 @@ namespace BelveVik
 
             ISoftstarterFamily selectedaSoftStarter = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
 
-            List<string> tmpModus = selectedaSoftStarter.GetHistoryData();
-            HistoryForm historyForm = new HistoryForm(tmpModus);
+            HistoryForm historyForm = new HistoryForm(selectedaSoftStarter.GetHistoryData());
             historyForm.ShowDialog();
         }
 
