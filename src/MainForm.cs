@@ -2651,19 +2651,19 @@ namespace BelveVik
             // main catalogue by poles and power only.
             if ((this.manufacturerTextBox.Text == "DRAVEVIO Motors") && (flagMotorflag == false))
             {
-                motors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text.ToString());
+                motors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
             }
             else if ((this.manufacturerTextBox.Text == "DRAVEVIO") && (flagMotorflag == false))
             {
                 motors.SelectedMotor.IsSelectedManualEdited = false;
-                nemaMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text.ToString());
-                velnerixMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text.ToString());
+                nemaMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
+                velnerixMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
             }
             else
             {
                 motors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower);
                 nemaMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower);
-                velnerixMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text.ToString());
+                velnerixMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
             }
 
             // The saved electrical data are written after the FindMotor calls because those can
