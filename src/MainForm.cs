@@ -838,7 +838,7 @@ namespace BelveVik
 
                         // Rated torque and current are recalculated for the present supply before
                         // the curves are updated.
-                        VoltageOrFrequenceChanged();
+                        VoltageOrFrequencyChanged();
                         UpdateAfterMotorChange();
 
                         motors.IsDefaultMotorSelected = false;
@@ -937,7 +937,7 @@ namespace BelveVik
         {
             ProjectClass.editGridUpdated = false;
             ProjectClass.MainVoltage = ProjectClass.ToNullableInt(mainVoltageComboBox.Text);
-            VoltageOrFrequenceChanged();
+            VoltageOrFrequencyChanged();
         }
 
         /// <summary>
@@ -945,7 +945,7 @@ namespace BelveVik
         /// get a full update. Others get rated torque recalculated from power and speed, and rated
         /// current from RtdIn400Org.
         /// </summary>
-        private void VoltageOrFrequenceChanged()
+        private void VoltageOrFrequencyChanged()
         {
             ProjectClass.Frequency = ProjectClass.ToNullableInt(frequencyComboBox.Text);
 
@@ -970,7 +970,7 @@ namespace BelveVik
         {
             ProjectClass.Frequency = ProjectClass.ToNullableInt(frequencyComboBox.Text);
 
-            VoltageOrFrequenceChanged();
+            VoltageOrFrequencyChanged();
 
             ProjectClass.FrequencyChanged = true;
         }
@@ -1358,7 +1358,7 @@ namespace BelveVik
             char DecimalCharacter = char.Parse(strDecimal);
 
             bool IsValidCharacter = false;
-            bool IsHandeledCharacter = false;
+            bool IsHandledCharacter = false;
 
             if (e.KeyChar == DecimalCharacter)
             {
@@ -1378,7 +1378,7 @@ namespace BelveVik
                 SendKeys.Send("\t");
             }
 
-            if (!char.IsControl(e.KeyChar) && (!char.IsDigit(e.KeyChar)) && (!IsValidCharacter) && (!IsHandeledCharacter))
+            if (!char.IsControl(e.KeyChar) && (!char.IsDigit(e.KeyChar)) && (!IsValidCharacter) && (!IsHandledCharacter))
             {
                 e.Handled = true;
             }
@@ -1768,9 +1768,9 @@ namespace BelveVik
                 return;
             }
 
-            ISoftstarterFamily selectedaSoftStarter = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
+            ISoftstarterFamily selectedSoftStarter = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
 
-            SoftStarterOutputProperties outputprop = selectedaSoftStarter.OutputProperties;
+            SoftStarterOutputProperties outputprop = selectedSoftStarter.OutputProperties;
 
             supplyVoltageComboBox.Items.Clear();
             if ((outputprop.SupplyVoltages == null))
@@ -1863,7 +1863,7 @@ namespace BelveVik
                 return;
             }
 
-            ISoftstarterFamily selectedaSoftStarter = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
+            ISoftstarterFamily selectedSoftStarter = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
 
             // A disabled voltage combo means there is at most one voltage, so the catalogue code
             // and designation are used unchanged.
@@ -1871,15 +1871,15 @@ namespace BelveVik
             {
                 // "NOT AVAILABLE" or a single space marks a starter with no orderable type, and
                 // both fields are cleared.
-                if ((selectedaSoftStarter.OutputProperties.TypeDesignation == "NOT AVAILABLE" || selectedaSoftStarter.OutputProperties.TypeDesignation == " "))
+                if ((selectedSoftStarter.OutputProperties.TypeDesignation == "NOT AVAILABLE" || selectedSoftStarter.OutputProperties.TypeDesignation == " "))
                 {
                     softStarterOrderCodeTextBox.Text = "";
                     softStarterTypeDesignationTextBox.Text = "";
                 }
                 else
                 {
-                    softStarterTypeDesignationTextBox.Text = selectedaSoftStarter.OutputProperties.TypeDesignation;
-                    softStarterOrderCodeTextBox.Text = selectedaSoftStarter.GetOrderCode();
+                    softStarterTypeDesignationTextBox.Text = selectedSoftStarter.OutputProperties.TypeDesignation;
+                    softStarterOrderCodeTextBox.Text = selectedSoftStarter.GetOrderCode();
                     if ((supplyVoltageComboBox.SelectedIndex >= 0))
                     {
                         if ((faultContactComboBox.Visible == false) || (faultContactComboBox.SelectedIndex >= 0))
@@ -1902,9 +1902,9 @@ namespace BelveVik
                     // fault-contact index, "00" and the voltage index. Fault contact 2 with
                     // voltage 1 gives the tail "2001". The indexes are combo positions after the
                     // placeholder, so the item order decides the code.
-                    string orderCodeTmp = selectedaSoftStarter.GetOrderCode(); orderCodeTmp = orderCodeTmp.Remove(14); orderCodeTmp = orderCodeTmp + faultContact.ToString() + "00" + voltageChecked.ToString();
+                    string orderCodeTmp = selectedSoftStarter.GetOrderCode(); orderCodeTmp = orderCodeTmp.Remove(14); orderCodeTmp = orderCodeTmp + faultContact.ToString() + "00" + voltageChecked.ToString();
 
-                    string tmpTypeDesignation = selectedaSoftStarter.GetTypeDesignation();
+                    string tmpTypeDesignation = selectedSoftStarter.GetTypeDesignation();
                     // Drops the last character of the designation and appends a suffix for the
                     // chosen pair: voltage 1 with fault 1 gives F, 1/2 gives FC, 2/1 gives L and
                     // 2/2 gives LC. Any other pair adds nothing.
@@ -1950,7 +1950,7 @@ namespace BelveVik
                 return;
             }
 
-            ISoftstarterFamily selectedaSoftStarter = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
+            ISoftstarterFamily selectedSoftStarter = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
 
             DictionaryEntry language = (DictionaryEntry)languageComboBox.SelectedItem;
             string languageCode = language.Key.ToString();
@@ -1970,7 +1970,7 @@ namespace BelveVik
                 }
               
 
-                ReportClass report = new ReportClass(selectedaSoftStarter, motors, velnerixMotors, loads, supplyVoltageComboBox.Text, languageCode, softStarterTypeDesignationTextBox.Text, softStarterOrderCodeTextBox.Text, loadName);
+                ReportClass report = new ReportClass(selectedSoftStarter, motors, velnerixMotors, loads, supplyVoltageComboBox.Text, languageCode, softStarterTypeDesignationTextBox.Text, softStarterOrderCodeTextBox.Text, loadName);
                 report.ShowReport();
             }
             catch (Exception ex)
@@ -2782,9 +2782,9 @@ namespace BelveVik
                 return;
             }
 
-            ISoftstarterFamily selectedaSoftStarter = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
+            ISoftstarterFamily selectedSoftStarter = (ISoftstarterFamily)softStartersListView.SelectedItems[0].Tag;
 
-            HistoryForm historyForm = new HistoryForm(selectedaSoftStarter.GetHistoryData());
+            HistoryForm historyForm = new HistoryForm(selectedSoftStarter.GetHistoryData());
             historyForm.ShowDialog();
         }
 
