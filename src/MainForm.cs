@@ -405,16 +405,16 @@ namespace BelveVik
         {
             // Passing the rated ratio RtdIst400 gives the shortest starting time the motor can
             // reach. showInitCurve true also redraws all curves with the user's own ratio.
-            double tmp = CalcUsingRelativeStartingCurrent(motors.SelectedMotor.MotorData.RtdIst400, true);
+            double minStartingTime = CalcUsingRelativeStartingCurrent(motors.SelectedMotor.MotorData.RtdIst400, true);
             // From 9.95 up, one decimal would print 10.0, so whole seconds are used. 9.96 shows as
             // 10 and 9.94 as 9.9.
-            if (tmp >= 9.95)
+            if (minStartingTime >= 9.95)
             {
-                this.minimumStartingTimeLabel.Text = MainFormTexts.CalcTab_MinimumStartingTime + "  " + tmp.ToString("0") + " s.";
+                this.minimumStartingTimeLabel.Text = MainFormTexts.CalcTab_MinimumStartingTime + "  " + minStartingTime.ToString("0") + " s.";
             }
             else
             {
-                this.minimumStartingTimeLabel.Text = MainFormTexts.CalcTab_MinimumStartingTime + "  " + tmp.ToString("0.0") + " s.";
+                this.minimumStartingTimeLabel.Text = MainFormTexts.CalcTab_MinimumStartingTime + "  " + minStartingTime.ToString("0.0") + " s.";
             }
 
         }
@@ -623,11 +623,11 @@ namespace BelveVik
 
                 if (ProjectClass.NEMASelected)
                 {
-                    double Hp = Convert.ToDouble(MetricConversion.ConvertKwToHp((double)ProjectClass.RatedPower));
+                    double ratedPowerHp = Convert.ToDouble(MetricConversion.ConvertKwToHp((double)ProjectClass.RatedPower));
 
                     // Below 14.7 hp (about 11 kW) the motor inertia comes from VelnerixMotorData,
                     // converted from lb-ft² to kgm². SelectedVelnerixMotor must then be set.
-                    if (Hp < 14.7)
+                    if (ratedPowerHp < 14.7)
                     {
                         motors.SelectedMotor.MotorData.Jrot = Convert.ToDouble(MetricConversion.ConvertLbftToKgm(velnerixMotors.SelectedVelnerixMotor.VelnerixMotorData.Jrot));
                     }
@@ -635,12 +635,12 @@ namespace BelveVik
                     // Load-shaft inertia is a factor times the motor inertia: factor 5 with Jrot
                     // 0.080 kgm² gives 0.400 kgm². Imperial mode rounds to 0.001 kgm² before
                     // converting to lb-ft².
-                    double tmpModus = loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft * (motors.SelectedMotor.MotorData.Jrot);
-                    string jdrC = tmpModus.ToString("0.000");
-                    jdrC = MetricConversion.ConvertKgmToLbft(Convert.ToDouble(jdrC));
+                    double loadShaftInertia = loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft * (motors.SelectedMotor.MotorData.Jrot);
+                    string loadShaftText = loadShaftInertia.ToString("0.000");
+                    loadShaftText = MetricConversion.ConvertKgmToLbft(Convert.ToDouble(loadShaftText));
                     // This write runs LoadShaftTextBoxTextChanged, which converts the value back
                     // and stores ProjectClass.LoadShaft in kgm².
-                    loadShaftTextBox.Text = jdrC;
+                    loadShaftTextBox.Text = loadShaftText;
                 }
                 else
                 {
@@ -676,17 +676,17 @@ namespace BelveVik
         /// </summary>
         void LoadShaftTextBoxTextChanged(object sender, EventArgs e)
         {
-            string tmpModus = loadShaftTextBox.Text;
+            string tmpValue = loadShaftTextBox.Text;
 
             // Text that is no number (such as an emptied box) is not converted and gives no value.
-            if (ProjectClass.NEMASelected && ProjectClass.ToNullableDouble(tmpModus) != null)
+            if (ProjectClass.NEMASelected && ProjectClass.ToNullableDouble(tmpValue) != null)
             {
-                tmpModus = MetricConversion.ConvertLbftToKgm(Convert.ToDouble(tmpModus));
-                ProjectClass.LoadShaft = ProjectClass.ToNullableDouble(tmpModus);
+                tmpValue = MetricConversion.ConvertLbftToKgm(Convert.ToDouble(tmpValue));
+                ProjectClass.LoadShaft = ProjectClass.ToNullableDouble(tmpValue);
             }
             else
             {
-                ProjectClass.LoadShaft = ProjectClass.ToNullableDouble(tmpModus);
+                ProjectClass.LoadShaft = ProjectClass.ToNullableDouble(tmpValue);
             }
 
             LoadShaftValueChanged();
@@ -747,7 +747,7 @@ namespace BelveVik
         /// </summary>
         void SelectMotorButtonClick(object sender, EventArgs e)
         {
-            double test = 0;
+            double ratedPowerHp = 0;
 
             // RatedPower is null when the power text is not a number.
             if (ProjectClass.RatedPower == null)
@@ -755,9 +755,9 @@ namespace BelveVik
                 MessageBox.Show("Enter only Numerics in Rated Power ");
                 return;
             }
-            MotorListForm mtl = new MotorListForm(motors, manufacturerTextBox.Text, typeDesignationTextBox.Text,nemaMotors,velnerixMotors);
-            DialogResult result = mtl.ShowDialog();
-            mtl.Dispose();
+            MotorListForm motorListForm = new MotorListForm(motors, manufacturerTextBox.Text, typeDesignationTextBox.Text,nemaMotors,velnerixMotors);
+            DialogResult result = motorListForm.ShowDialog();
+            motorListForm.Dispose();
 
             if (result == DialogResult.OK)
             {
@@ -773,8 +773,8 @@ namespace BelveVik
                     this.ratedPowerTextBox.ReadOnly = false;
                     if (ProjectClass.NEMASelected)
                     {
-                        test = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
-                        this.ratedPowerTextBox.Text = test.ToString();
+                        ratedPowerHp = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
+                        this.ratedPowerTextBox.Text = ratedPowerHp.ToString();
                     }
                     else
                     {
@@ -798,8 +798,8 @@ namespace BelveVik
                         this.ratedPowerTextBox.ReadOnly = false;
                         if (ProjectClass.NEMASelected)
                         {
-                            test = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
-                            this.ratedPowerTextBox.Text = test.ToString();
+                            ratedPowerHp = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
+                            this.ratedPowerTextBox.Text = ratedPowerHp.ToString();
                         }
                         else
                         {
@@ -823,8 +823,8 @@ namespace BelveVik
                         this.ratedPowerTextBox.ReadOnly = true;
                         if (ProjectClass.NEMASelected)
                         {
-                            test = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
-                            this.ratedPowerTextBox.Text = test.ToString();
+                            ratedPowerHp = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
+                            this.ratedPowerTextBox.Text = ratedPowerHp.ToString();
                             // The text shows hp, while ProjectClass.RatedPower is kept in kW from
                             // the motor data.
                             ProjectClass.RatedPower = motors.SelectedMotor.MotorData.RtdPower;
@@ -854,14 +854,14 @@ namespace BelveVik
         /// </summary>
         void ResetToDefaultButtonClick(object sender, EventArgs e)
         {
-            double test = 0;
+            double imperialRatedCurrent = 0;
             editMotor = false;
             if (ProjectClass.NEMASelected)
             {
-                double tmpProperty = Convert.ToDouble(ratedPowerTextBox.Text);
-                ProjectClass.RatedPower = Convert.ToDouble(MetricConversion.ConvertHpToKw(tmpProperty));
-                string test5 = ProjectClass.MainVoltage.ToString();
-                test = ImperialCurrents.GetClosestMotorCurrent(test5, motors.SelectedMotor.MotorData.RtdPower);
+                double ratedPowerHp = Convert.ToDouble(ratedPowerTextBox.Text);
+                ProjectClass.RatedPower = Convert.ToDouble(MetricConversion.ConvertHpToKw(ratedPowerHp));
+                string mainVoltage = ProjectClass.MainVoltage.ToString();
+                imperialRatedCurrent = ImperialCurrents.GetClosestMotorCurrent(mainVoltage, motors.SelectedMotor.MotorData.RtdPower);
                
 
             }
@@ -882,7 +882,7 @@ namespace BelveVik
             if (ProjectClass.NEMASelected)
             {
 
-                motors.SelectedMotor.MotorData.RtdIn400 = test;
+                motors.SelectedMotor.MotorData.RtdIn400 = imperialRatedCurrent;
             }
             else
             {
@@ -996,8 +996,8 @@ namespace BelveVik
             {
                 if ((ProjectClass.RelativeStartingCurrent != null) && (ProjectClass.MainVoltage != null) && (ProjectClass.Frequency != null))
                 {
-                    double Hp = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
-                    if ((ProjectClass.NEMASelected == true) && (Hp <= 1800) && (ProjectClass.editGridUpdated == false))
+                    double ratedPowerHp = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
+                    if ((ProjectClass.NEMASelected == true) && (ratedPowerHp <= 1800) && (ProjectClass.editGridUpdated == false))
                     {
                         string tmpVoltage = ProjectClass.MainVoltage.ToString();
                         double tmpCurrent = ImperialCurrents.GetClosestMotorCurrent(tmpVoltage, motors.SelectedMotor.MotorData.RtdPower);
@@ -1008,9 +1008,9 @@ namespace BelveVik
                         this.byPassContactorCheckBox.Checked = false;
                          
                     }
-                    MotorDataForm mif = new MotorDataForm(motors,editProjectType);
+                    MotorDataForm motorDataForm = new MotorDataForm(motors,editProjectType);
 
-                    DialogResult result = mif.ShowDialog();
+                    DialogResult result = motorDataForm.ShowDialog();
 
                     if (result == DialogResult.Cancel)
                     {
@@ -1079,9 +1079,9 @@ namespace BelveVik
 
         void StartingTimeTextBoxTextChanged(object sender, EventArgs e)
         {
-            string Startingtime = startingTimeTextBox.Text;
+            string startingTimeText = startingTimeTextBox.Text;
             
-            ProjectClass.StartingTime = ProjectClass.ToNullableDouble(Startingtime);
+            ProjectClass.StartingTime = ProjectClass.ToNullableDouble(startingTimeText);
 
             StartingTimeChanged();
         }
@@ -1210,8 +1210,8 @@ namespace BelveVik
                 // In Imperial mode, motors up to 1800 hp take their rated current from the
                 // ImperialCurrents table for the supply voltage, unless a loaded project set
                 // editGridUpdated. The result-tab options are reset along with it.
-                double test = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
-                if ((test <= 1800) && (false == ProjectClass.editGridUpdated) && (ProjectClass.NEMASelected == true))
+                double ratedPowerHp = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
+                if ((ratedPowerHp <= 1800) && (false == ProjectClass.editGridUpdated) && (ProjectClass.NEMASelected == true))
                 {
                     string tmpVoltage = ProjectClass.MainVoltage.ToString();
                     double tmpCurrent = ImperialCurrents.GetClosestMotorCurrent(tmpVoltage, motors.SelectedMotor.MotorData.RtdPower);
@@ -1634,9 +1634,9 @@ namespace BelveVik
 
         void AbsoluteCurrentTextBoxTextChanged(object sender, EventArgs e)
         {
-            string tmpModus = absoluteCurrentTextBox.Text;
+            string tmpValue = absoluteCurrentTextBox.Text;
 
-            ProjectClass.AbsoluteStartingCurrent = ProjectClass.ToNullableDouble(tmpModus);
+            ProjectClass.AbsoluteStartingCurrent = ProjectClass.ToNullableDouble(tmpValue);
 
             // Zero or a negative current keeps focus in the box.
             if ((ProjectClass.AbsoluteStartingCurrent <= 0) && (ProjectClass.AbsoluteStartingCurrent != null))
@@ -1649,17 +1649,17 @@ namespace BelveVik
 
         void AbsoluteTorqueTextBoxTextChanged(object sender, EventArgs e)
         {
-            string tmpModus = absoluteTorqueTextBox.Text;
+            string tmpValue = absoluteTorqueTextBox.Text;
 
             if (ProjectClass.NEMASelected)
             {
                 // Empty Imperial text is not converted. Focus stays in the box and nothing is
                 // recalculated.
-                if (!string.IsNullOrEmpty(tmpModus))
+                if (!string.IsNullOrEmpty(tmpValue))
                 {
-                    double tmpValueC = Convert.ToDouble(tmpModus);
-                    tmpModus = MetricConversion.ConvertLbftToNm(tmpValueC);
-                    ProjectClass.AbsoluteStartingTorque = ProjectClass.ToNullableDouble(tmpModus);
+                    double torqueLbft = Convert.ToDouble(tmpValue);
+                    tmpValue = MetricConversion.ConvertLbftToNm(torqueLbft);
+                    ProjectClass.AbsoluteStartingTorque = ProjectClass.ToNullableDouble(tmpValue);
                 }
                 else
                 {
@@ -1668,7 +1668,7 @@ namespace BelveVik
             }
             else
             {
-                ProjectClass.AbsoluteStartingTorque = ProjectClass.ToNullableDouble(tmpModus);
+                ProjectClass.AbsoluteStartingTorque = ProjectClass.ToNullableDouble(tmpValue);
             }
 
             AbsoluteStartingTorqueChanged();
@@ -1680,9 +1680,9 @@ namespace BelveVik
 
             if (ProjectClass.NEMASelected)
             {
-                double test = Convert.ToDouble(absoluteTorqueTextBox.Text);
-                string tmpModus2 = MetricConversion.ConvertLbftToNm(test);
-                tmpStartingTorque = ProjectClass.ToNullableDouble(tmpModus2);
+                double torqueLbft = Convert.ToDouble(absoluteTorqueTextBox.Text);
+                string torqueNm = MetricConversion.ConvertLbftToNm(torqueLbft);
+                tmpStartingTorque = ProjectClass.ToNullableDouble(torqueNm);
             }
             else
             {
@@ -1747,8 +1747,8 @@ namespace BelveVik
             // shows two decimals here.
             if (ProjectClass.NEMASelected)
             {
-                double test = Convert.ToDouble(MetricConversion.ConvertKgmToLbft(motors.SelectedMotor.MotorData.Jrot));
-                this.loadShaftTextBox.Text = (loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft * (test)).ToString("0.00");
+                double motorJrotLbft = Convert.ToDouble(MetricConversion.ConvertKgmToLbft(motors.SelectedMotor.MotorData.Jrot));
+                this.loadShaftTextBox.Text = (loads.SelectedLoad.LoadData.MomentOfInertiaTransformedToMotorShaft * (motorJrotLbft)).ToString("0.00");
             }
             else
             {
@@ -2196,19 +2196,19 @@ namespace BelveVik
             inputProperties.NumberOfStarts = tmpNumberOfStarts;
             inputProperties.OnFactor = tmpOnFactor;
 
-            string tmpModus;
+            string convertedValue;
             
             // SI values go in as °C and metres, so Imperial inputs are converted to those units. A
             // null temperature, altitude or voltage makes the casts throw.
             if (ProjectClass.NEMASelected)
             {
                 int tmpTemperature = (int)ProjectClass.AmbientTemperature;
-                tmpModus = MetricConversion.ConvertFahrenheitToDegree(tmpTemperature);
-                inputProperties.AmbientTemperature = Convert.ToInt32(tmpModus);
+                convertedValue = MetricConversion.ConvertFahrenheitToDegree(tmpTemperature);
+                inputProperties.AmbientTemperature = Convert.ToInt32(convertedValue);
 
                 int tmpAltitude = (int)ProjectClass.MaxAltitude;
-                tmpModus = MetricConversion.ConvertFeetToMeter(tmpAltitude);
-                inputProperties.Altitude = Convert.ToInt32(tmpModus);
+                convertedValue = MetricConversion.ConvertFeetToMeter(tmpAltitude);
+                inputProperties.Altitude = Convert.ToInt32(convertedValue);
             }
             else
             {
@@ -2450,8 +2450,8 @@ namespace BelveVik
         }
         void LoadProject(string fileName)
         {
-            bool flagMotorflag = true;
-            double tmpModus = 0.0;
+            bool unnamedMotor = true;
+            double loadShaftInertia = 0.0;
 
             // File.Exists returns false for null, so a null name also ends here.
             if (File.Exists(fileName) == false || fileName == " " || fileName == null)
@@ -2563,7 +2563,7 @@ namespace BelveVik
                     this.typeDesignationLabel.Visible = true;
                    
                     motors.IsDefaultMotorSelected = false;
-                    flagMotorflag = false;
+                    unnamedMotor = false;
                 }
             }
             else
@@ -2627,8 +2627,8 @@ namespace BelveVik
             }
             else if (ProjectClass.NEMASelected)
             {
-                tmpModus = Convert.ToDouble(tmpProjectClass.MILoadShaft);
-                this.loadShaftTextBox.Text = MetricConversion.ConvertKgmToLbft(tmpModus);
+                loadShaftInertia = Convert.ToDouble(tmpProjectClass.MILoadShaft);
+                this.loadShaftTextBox.Text = MetricConversion.ConvertKgmToLbft(loadShaftInertia);
             }
             else
             {
@@ -2647,13 +2647,13 @@ namespace BelveVik
             string typeOfLoadIndex = ((DictionaryEntry)typeOfLoadComboBox.SelectedItem).Key.ToString();
            
             // The manufacturer text decides which catalogues are searched with the type
-            // designation. A default or nameless motor (flagMotorflag true) is looked up in the
+            // designation. A default or nameless motor (unnamedMotor true) is looked up in the
             // main catalogue by poles and power only.
-            if ((this.manufacturerTextBox.Text == "DRAVEVIO Motors") && (flagMotorflag == false))
+            if ((this.manufacturerTextBox.Text == "DRAVEVIO Motors") && (unnamedMotor == false))
             {
                 motors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
             }
-            else if ((this.manufacturerTextBox.Text == "DRAVEVIO") && (flagMotorflag == false))
+            else if ((this.manufacturerTextBox.Text == "DRAVEVIO") && (unnamedMotor == false))
             {
                 motors.SelectedMotor.IsSelectedManualEdited = false;
                 nemaMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
@@ -3143,13 +3143,13 @@ namespace BelveVik
         void ratedPowerTextBox_TextChanged(object sender, EventArgs e)
         {
 
-            string tmpValue0;
+            string ratedPowerKw;
             if (ProjectClass.NEMASelected)
             {
                 if (!string.IsNullOrEmpty(ratedPowerTextBox.Text))
                 {
-                    tmpValue0 = MetricConversion.ConvertHpToKw(Convert.ToDouble(ratedPowerTextBox.Text));
-                    ProjectClass.RatedPower = ProjectClass.ToNullableDouble(tmpValue0);
+                    ratedPowerKw = MetricConversion.ConvertHpToKw(Convert.ToDouble(ratedPowerTextBox.Text));
+                    ProjectClass.RatedPower = ProjectClass.ToNullableDouble(ratedPowerKw);
                 }
             }
             else
@@ -3196,18 +3196,18 @@ namespace BelveVik
                 tmpValue = minValue;
                 this.ratedPowerTextBox.Text = tmpValue;
             }
-            string tmpModus = tmpValue;
+            string ratedPowerText = tmpValue;
             // Replaces '.' with the culture separator so the value also parses in comma cultures.
-            tmpModus = tmpModus.Replace(".", strDecimal);
+            ratedPowerText = ratedPowerText.Replace(".", strDecimal);
 
             if (ProjectClass.NEMASelected)
             {
-                tmpModus = MetricConversion.ConvertHpToKw(Convert.ToDouble(tmpModus));
-                ProjectClass.RatedPower = ProjectClass.ToNullableDouble(tmpModus);
+                ratedPowerText = MetricConversion.ConvertHpToKw(Convert.ToDouble(ratedPowerText));
+                ProjectClass.RatedPower = ProjectClass.ToNullableDouble(ratedPowerText);
             }
             else
             {
-                ProjectClass.RatedPower = ProjectClass.ToNullableDouble(tmpModus);
+                ProjectClass.RatedPower = ProjectClass.ToNullableDouble(ratedPowerText);
             }
 
             UpdateAfterMotorChange();
