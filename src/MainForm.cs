@@ -1589,11 +1589,11 @@ namespace BelveVik
 
             if ((this.absoluteCurrentTextBox.Focused == true) && (tmpStartingCurrent != null))
             {
-                double tmpCurrentPercent = (double)tmpStartingCurrent;
+                double tmpStartingCurrentValue = (double)tmpStartingCurrent;
 
                 double rtdMotorCurrent = motors.SelectedMotor.MotorData.RtdIn400;
 
-                ProjectClass.RelativeStartingCurrent = ((tmpCurrentPercent / rtdMotorCurrent) * 100.0) / 100.0;
+                ProjectClass.RelativeStartingCurrent = ((tmpStartingCurrentValue / rtdMotorCurrent) * 100.0) / 100.0;
 
                 relativeCurrentTextBox.Text = ((double)ProjectClass.RelativeStartingCurrent).ToString("0.0");
 
@@ -1896,13 +1896,13 @@ namespace BelveVik
                 // must both be chosen before a code is built.
                 if ((supplyVoltageComboBox.SelectedIndex > 0) && (faultContactComboBox.SelectedIndex > 0))
                 {
-                    int voltageChecked = supplyVoltageComboBox.SelectedIndex;
-                    int faultContact = faultContactComboBox.SelectedIndex;
+                    int voltageIndex = supplyVoltageComboBox.SelectedIndex;
+                    int faultContactIndex = faultContactComboBox.SelectedIndex;
                     // Keeps the first 14 characters of the base order code, then appends the
                     // fault-contact index, "00" and the voltage index. Fault contact 2 with
                     // voltage 1 gives the tail "2001". The indexes are combo positions after the
                     // placeholder, so the item order decides the code.
-                    string orderCodeTmp = selectedSoftStarter.GetOrderCode(); orderCodeTmp = orderCodeTmp.Remove(14); orderCodeTmp = orderCodeTmp + faultContact.ToString() + "00" + voltageChecked.ToString();
+                    string orderCodeTmp = selectedSoftStarter.GetOrderCode(); orderCodeTmp = orderCodeTmp.Remove(14); orderCodeTmp = orderCodeTmp + faultContactIndex.ToString() + "00" + voltageIndex.ToString();
 
                     string tmpTypeDesignation = selectedSoftStarter.GetTypeDesignation();
                     // Drops the last character of the designation and appends a suffix for the
@@ -1910,19 +1910,19 @@ namespace BelveVik
                     // 2/2 gives LC. Any other pair adds nothing.
                     tmpTypeDesignation = tmpTypeDesignation.Remove(tmpTypeDesignation.Length - 1);
 
-                    if ((voltageChecked == 1) && (faultContact == 2))
+                    if ((voltageIndex == 1) && (faultContactIndex == 2))
                     {
                         tmpTypeDesignation = tmpTypeDesignation + "FC";
                     }
-                    if ((voltageChecked == 1) && (faultContact == 1))
+                    if ((voltageIndex == 1) && (faultContactIndex == 1))
                     {
                         tmpTypeDesignation = tmpTypeDesignation + "F";
                     }
-                    if ((voltageChecked == 2) && (faultContact == 1))
+                    if ((voltageIndex == 2) && (faultContactIndex == 1))
                     {
                         tmpTypeDesignation = tmpTypeDesignation + "L";
                     }
-                    if ((voltageChecked == 2) && (faultContact == 2))
+                    if ((voltageIndex == 2) && (faultContactIndex == 2))
                     {
                         tmpTypeDesignation = tmpTypeDesignation + "LC";
                     }
@@ -2148,7 +2148,7 @@ namespace BelveVik
 
                 // The six strings follow the column order. Column 4 (starts per hour) is filled
                 // but has width 0.
-                ListViewItem selectedItem = new ListViewItem(new string[]{softStarterData.OutputProperties.CalculationMethod,
+                ListViewItem softStarterItem = new ListViewItem(new string[]{softStarterData.OutputProperties.CalculationMethod,
                                                                       softStarterData.OutputProperties.TypeDesignation,
                                                                       softStarterData.OutputProperties.RatedCurrent.ToString("0.0"),
                                                                       softStarterData.OutputProperties.MaxVoltage.ToString("0"),
@@ -2156,8 +2156,8 @@ namespace BelveVik
                                                                       olClass});
                 // The Tag carries the family object that the selection, double-click and report
                 // handlers cast back.
-                selectedItem.Tag = softStarterData;
-                this.softStartersListView.Items.Add(selectedItem);
+                softStarterItem.Tag = softStarterData;
+                this.softStartersListView.Items.Add(softStarterItem);
             }
         }
 
@@ -2459,14 +2459,14 @@ namespace BelveVik
                 return;
             }
 
-            ProjectType tmpProjectClass = new ProjectType();
+            ProjectType loadedProject = new ProjectType();
 
             try
             {
                 DataClass tmpProjectData = new DataClass();
                 // A file that cannot be read ends the load silently, before any input control is
                 // touched.
-                tmpProjectClass = (ProjectType)tmpProjectData.ReadData(tmpProjectClass, fileName);
+                loadedProject = (ProjectType)tmpProjectData.ReadData(loadedProject, fileName);
             }
             catch
             {
@@ -2505,7 +2505,7 @@ namespace BelveVik
                     mainTabControl.SelectedTab = this.inputTabPage;
                     loads = new LoadClass();
                     ChangeLabelsToSI();
-                    ProjectClass.MainVoltage = tmpProjectClass.MainVoltage;
+                    ProjectClass.MainVoltage = loadedProject.MainVoltage;
                     UpdateAfterMotorChange();
                 }
                 else
@@ -2516,7 +2516,7 @@ namespace BelveVik
 
             // Only a project that is read and accepted becomes the working file.
             this.workingProjectFileName = fileName;
-            editProjectType = tmpProjectClass;
+            editProjectType = loadedProject;
 
             this.manufacturerTextBox.Visible = false;
             this.manufacturerLabel.Visible = false;
@@ -2525,24 +2525,24 @@ namespace BelveVik
             // Marks the motor names as coming from the project, and CreateReportButtonClick then
             // takes them from editProjectType. UpdateAfterMotorChange clears the flag.
             ProjectClass.OpenSavedProject = true;
-            this.maxAmbientTemperatureTextBox.Text = tmpProjectClass.AmbientTemperature.ToString();
-            this.maxAltitudeTextBox.Text = tmpProjectClass.MaxAltitude.ToString();
-            this.mainVoltageComboBox.Text = tmpProjectClass.MainVoltage.ToString();
-            this.frequencyComboBox.Text = tmpProjectClass.Frequency.ToString();
+            this.maxAmbientTemperatureTextBox.Text = loadedProject.AmbientTemperature.ToString();
+            this.maxAltitudeTextBox.Text = loadedProject.MaxAltitude.ToString();
+            this.mainVoltageComboBox.Text = loadedProject.MainVoltage.ToString();
+            this.frequencyComboBox.Text = loadedProject.Frequency.ToString();
 
             // The saved motor data go into the motor object that is already selected, so a motor
             // must be selected at this point.
-            motors.SelectedMotor.SetMotorDataType(tmpProjectClass.SelectedMotor);
+            motors.SelectedMotor.SetMotorDataType(loadedProject.SelectedMotor);
           
-            motors.SelectedMotor.Manufacturer = tmpProjectClass.MotorManufacturer;
-            motors.SelectedMotor.TypeDesignation = tmpProjectClass.MotorTypeDesignation;
+            motors.SelectedMotor.Manufacturer = loadedProject.MotorManufacturer;
+            motors.SelectedMotor.TypeDesignation = loadedProject.MotorTypeDesignation;
 
-            motors.SelectedMotor.MotorData.Poles = tmpProjectClass.SelectedMotor.MotorProperties.Poles;
-            motors.SelectedMotor.MotorData.RtdPower = tmpProjectClass.SelectedMotor.MotorProperties.RtdPower;
+            motors.SelectedMotor.MotorData.Poles = loadedProject.SelectedMotor.MotorProperties.Poles;
+            motors.SelectedMotor.MotorData.RtdPower = loadedProject.SelectedMotor.MotorProperties.RtdPower;
             motors.SelectedMotor.IsSelectedManualEdited = true;
             // A non-default motor with neither manufacturer nor type designation is shown like a
             // default motor.
-            if (tmpProjectClass.DefaultMotorSelected == false)
+            if (loadedProject.DefaultMotorSelected == false)
             {
                 if (motors.SelectedMotor.Manufacturer == "" && motors.SelectedMotor.TypeDesignation == "")
                 {
@@ -2574,7 +2574,7 @@ namespace BelveVik
                 this.typeDesignationLabel.Visible = false;
             }
 
-            if (tmpProjectClass.SelectedLoad == null)
+            if (loadedProject.SelectedLoad == null)
             {
                 loads.SelectedLoad = null;
             }
@@ -2582,13 +2582,13 @@ namespace BelveVik
             {
                 if (loads.SelectedLoad == null)
                 {
-                    loads.SelectedLoad = new SelectedLoadClass(loads, tmpProjectClass.SelectedLoad.LoadCurveIndex);
+                    loads.SelectedLoad = new SelectedLoadClass(loads, loadedProject.SelectedLoad.LoadCurveIndex);
                 }
-                loads.SelectedLoad.LoadData = tmpProjectClass.SelectedLoad;
-                loads.SelectedLoad.LoadShaftSpeed = tmpProjectClass.LoadShaftSpeed;
+                loads.SelectedLoad.LoadData = loadedProject.SelectedLoad;
+                loads.SelectedLoad.LoadShaftSpeed = loadedProject.LoadShaftSpeed;
             }
 
-            if (tmpProjectClass.UserEditedLoad == null)
+            if (loadedProject.UserEditedLoad == null)
             {
                 loads.UserEditedLoad = null;
             }
@@ -2596,10 +2596,10 @@ namespace BelveVik
             {
                 if (loads.UserEditedLoad == null)
                 {
-                    loads.UserEditedLoad = new SelectedLoadClass(loads, tmpProjectClass.UserEditedLoad.LoadCurveIndex);
+                    loads.UserEditedLoad = new SelectedLoadClass(loads, loadedProject.UserEditedLoad.LoadCurveIndex);
                 }
-                loads.UserEditedLoad.LoadData = tmpProjectClass.UserEditedLoad;
-                loads.UserEditedTypeCurve = tmpProjectClass.UserEditedLoadCurve;
+                loads.UserEditedLoad.LoadData = loadedProject.UserEditedLoad;
+                loads.UserEditedTypeCurve = loadedProject.UserEditedLoadCurve;
 
                 // DataSource has to be cleared first, because Windows Forms refuses changes to
                 // Items while a ComboBox is bound.
@@ -2620,28 +2620,28 @@ namespace BelveVik
 
             // Raises the load-type handler, which can recalculate the load-shaft inertia from the
             // catalogue. The saved value written just below replaces it.
-            typeOfLoadComboBox.SelectedIndex = tmpProjectClass.SelectedLoadIndex;
+            typeOfLoadComboBox.SelectedIndex = loadedProject.SelectedLoadIndex;
             if (loads.SelectedLoad == null)
             {
                 this.loadShaftTextBox.Text = "0";
             }
             else if (ProjectClass.NEMASelected)
             {
-                loadShaftInertia = Convert.ToDouble(tmpProjectClass.MILoadShaft);
+                loadShaftInertia = Convert.ToDouble(loadedProject.MILoadShaft);
                 this.loadShaftTextBox.Text = MetricConversion.ConvertKgmToLbft(loadShaftInertia);
             }
             else
             {
-                this.loadShaftTextBox.Text = tmpProjectClass.MILoadShaft;
+                this.loadShaftTextBox.Text = loadedProject.MILoadShaft;
             }
 
-            loads.UserEditedTypeCurve = tmpProjectClass.UserEditedLoadCurve;
+            loads.UserEditedTypeCurve = loadedProject.UserEditedLoadCurve;
             // From here on, the selected load also serves as the user-edited load and carries the
             // saved name of the edited load.
             loads.UserEditedLoad = loads.SelectedLoad;
-            if (tmpProjectClass.UserEditedLoadName != null)
+            if (loadedProject.UserEditedLoadName != null)
             {
-                loads.UserEditedLoad.LoadData.Name = tmpProjectClass.UserEditedLoadName;
+                loads.UserEditedLoad.LoadData.Name = loadedProject.UserEditedLoadName;
             }
 
             string typeOfLoadIndex = ((DictionaryEntry)typeOfLoadComboBox.SelectedItem).Key.ToString();
@@ -2651,30 +2651,30 @@ namespace BelveVik
             // main catalogue by poles and power only.
             if ((this.manufacturerTextBox.Text == "DRAVEVIO Motors") && (unnamedMotor == false))
             {
-                motors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
+                motors.FindMotor(loadedProject.SelectedMotor.MotorProperties.Poles, loadedProject.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
             }
             else if ((this.manufacturerTextBox.Text == "DRAVEVIO") && (unnamedMotor == false))
             {
                 motors.SelectedMotor.IsSelectedManualEdited = false;
-                nemaMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
-                velnerixMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
+                nemaMotors.FindMotor(loadedProject.SelectedMotor.MotorProperties.Poles, loadedProject.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
+                velnerixMotors.FindMotor(loadedProject.SelectedMotor.MotorProperties.Poles, loadedProject.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
             }
             else
             {
-                motors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower);
-                nemaMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower);
-                velnerixMotors.FindMotor(tmpProjectClass.SelectedMotor.MotorProperties.Poles, tmpProjectClass.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
+                motors.FindMotor(loadedProject.SelectedMotor.MotorProperties.Poles, loadedProject.SelectedMotor.MotorProperties.RtdPower);
+                nemaMotors.FindMotor(loadedProject.SelectedMotor.MotorProperties.Poles, loadedProject.SelectedMotor.MotorProperties.RtdPower);
+                velnerixMotors.FindMotor(loadedProject.SelectedMotor.MotorProperties.Poles, loadedProject.SelectedMotor.MotorProperties.RtdPower, this.typeDesignationTextBox.Text);
             }
 
             // The saved electrical data are written after the FindMotor calls because those can
             // replace the selected motor object. Written earlier, the data would be lost.
-            motors.SelectedMotor.MotorData.RtdIn400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdIn400;
-            motors.SelectedMotor.MotorData.RtdIst400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdIst400;
-            motors.SelectedMotor.MotorData.RtdSpeed400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdSpeed400;
-            motors.SelectedMotor.MotorData.RtdTmax400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdTmax400;
-            motors.SelectedMotor.MotorData.RtdTst400 = tmpProjectClass.SelectedMotor.MotorProperties.RtdTst400;
-            motors.SelectedMotor.MotorData.RtdTn = tmpProjectClass.SelectedMotor.MotorProperties.RtdTn;
-            motors.SelectedMotor.MotorData.Jrot = tmpProjectClass.SelectedMotor.MotorProperties.Jrot;
+            motors.SelectedMotor.MotorData.RtdIn400 = loadedProject.SelectedMotor.MotorProperties.RtdIn400;
+            motors.SelectedMotor.MotorData.RtdIst400 = loadedProject.SelectedMotor.MotorProperties.RtdIst400;
+            motors.SelectedMotor.MotorData.RtdSpeed400 = loadedProject.SelectedMotor.MotorProperties.RtdSpeed400;
+            motors.SelectedMotor.MotorData.RtdTmax400 = loadedProject.SelectedMotor.MotorProperties.RtdTmax400;
+            motors.SelectedMotor.MotorData.RtdTst400 = loadedProject.SelectedMotor.MotorProperties.RtdTst400;
+            motors.SelectedMotor.MotorData.RtdTn = loadedProject.SelectedMotor.MotorProperties.RtdTn;
+            motors.SelectedMotor.MotorData.Jrot = loadedProject.SelectedMotor.MotorProperties.Jrot;
 
             // Stops PrepareCalculationTabPage and LoadMotorDataForm from replacing the saved rated
             // current with the Imperial table value. Changing poles, voltage or rated power clears
@@ -2688,41 +2688,41 @@ namespace BelveVik
             // hand below.
             this.noOfPolesComboBox.SelectedIndexChanged -= new EventHandler(NoOfPolesComboBoxSelectedIndexChanged);
             this.ratedPowerTextBox.TextChanged -= new EventHandler(ratedPowerTextBox_TextChanged);
-            this.noOfPolesComboBox.Text = tmpProjectClass.SelectedMotor.MotorProperties.Poles.ToString();
+            this.noOfPolesComboBox.Text = loadedProject.SelectedMotor.MotorProperties.Poles.ToString();
             if (ProjectClass.NEMASelected)
             {
-                this.ratedPowerTextBox.Text = MetricConversion.ConvertKwToHp(tmpProjectClass.SelectedMotor.MotorProperties.RtdPower);
+                this.ratedPowerTextBox.Text = MetricConversion.ConvertKwToHp(loadedProject.SelectedMotor.MotorProperties.RtdPower);
             }
             else
             {
-                this.ratedPowerTextBox.Text = tmpProjectClass.SelectedMotor.MotorProperties.RtdPower.ToString();
+                this.ratedPowerTextBox.Text = loadedProject.SelectedMotor.MotorProperties.RtdPower.ToString();
             }
             ProjectClass.NumberOfPoles = ProjectClass.ToNullableInt(noOfPolesComboBox.Text);
-            ProjectClass.RatedPower = tmpProjectClass.SelectedMotor.MotorProperties.RtdPower;
+            ProjectClass.RatedPower = loadedProject.SelectedMotor.MotorProperties.RtdPower;
             this.resetToDefaultButton.Visible = true;
             ProjectClass.OpenSavedProject = true;
-            this.loadTorqueAtRatedSpeedTextBox.Text = tmpProjectClass.PowerInService.ToString();
+            this.loadTorqueAtRatedSpeedTextBox.Text = loadedProject.PowerInService.ToString();
             // Checking the box clears startsPerHourTextBox, so the saved count is written after
             // it. A saved 0 or -1 leaves the option off.
-            if (tmpProjectClass.NumberOfStarts > 0)
+            if (loadedProject.NumberOfStarts > 0)
             {
                 this.startsPerHourCheckBox.Checked = true;
-                this.startsPerHourTextBox.Text = tmpProjectClass.NumberOfStarts.ToString();
+                this.startsPerHourTextBox.Text = loadedProject.NumberOfStarts.ToString();
             }
             // 50 is the default on-factor, and any other saved value turns the option on. Checking
             // first makes onTextBox writable before its text is set.
-            if (tmpProjectClass.OnFactor != 50)
+            if (loadedProject.OnFactor != 50)
             {
                 this.intermittencecFactorCheckBox.Checked = true;
-                this.onTextBox.Text = tmpProjectClass.OnFactor.ToString();
+                this.onTextBox.Text = loadedProject.OnFactor.ToString();
             }
-            this.byPassContactorCheckBox.Checked = tmpProjectClass.ByPassContactor;
+            this.byPassContactorCheckBox.Checked = loadedProject.ByPassContactor;
 
             noOfPolesComboBox.SelectedIndexChanged += new EventHandler(NoOfPolesComboBoxSelectedIndexChanged);
             this.ratedPowerTextBox.TextChanged += new EventHandler(ratedPowerTextBox_TextChanged);
 
             // Restored last because the text writes above run handlers that can change the ratio.
-            ProjectClass.RelativeStartingCurrent = tmpProjectClass.RelativeStartingCurrent;
+            ProjectClass.RelativeStartingCurrent = loadedProject.RelativeStartingCurrent;
         }
 
         void ExitToolStripMenuItemClick(object sender, EventArgs e)
