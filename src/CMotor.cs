@@ -39,9 +39,9 @@ namespace BelveVik
 		/// <summary>
 		/// Results of the rated power comparison.
 		/// </summary>
-		private const int _outOfRange = -1;
+		private const int OutOfRange = -1;
 		private const int PrevMotorPreferred = 0;
-		private const int PrevEqualReleation = 1;
+		private const int PrevEqualRelation = 1;
 		private const int NextEqualRelation = 2;
 		private const int NextMotorPreferred = 3;
 		#endregion Local Variables
@@ -124,7 +124,7 @@ namespace BelveVik
 					double prevRatedPower = motorList.VelnerixMotorData[i].VelnerixMotorProperties.RtdPower;
 					double nextRatedPower;
 					// On the last row there is no successor, so the upper bound equals the lower.
-					// A request above that row's power then gives _outOfRange.
+					// A request above that row's power then gives OutOfRange.
 					if (i == motorList.VelnerixMotorData.Length - 1)
 					{
 						nextRatedPower = prevRatedPower;
@@ -137,7 +137,7 @@ namespace BelveVik
 					}
 
 					// Example with a row of 5 and a successor of 7.5: 4 or 5 picks row i, 6 or 7.5
-					// picks row i+1, and 8 gives _outOfRange so the scan moves on.
+					// picks row i+1, and 8 gives OutOfRange so the scan moves on.
 					int	status = CheckClosestRatedPower(ratedPower, 
 						prevRatedPower, nextRatedPower);
 					switch (status)
@@ -145,7 +145,7 @@ namespace BelveVik
 						case PrevMotorPreferred :
 							selectedVelnerixMotor = new SelectedVelnerixMotorClass(this, GetMotor(i));
 							break;
-						case PrevEqualReleation	:
+						case PrevEqualRelation	:
 							selectedVelnerixMotor = new SelectedVelnerixMotorClass(this, GetMotor(i));
 							break;
 						case NextEqualRelation	:
@@ -154,7 +154,7 @@ namespace BelveVik
 						case NextMotorPreferred	:
 							selectedVelnerixMotor = new SelectedVelnerixMotorClass(this, GetMotor(i+1));
 							break;
-						default: //_outOfRange
+						default: //OutOfRange
 							// Out of range skips the shared return below and tries the next row.
 							continue;
 					}
@@ -241,7 +241,7 @@ namespace BelveVik
 			// Check if given RatedPower is equal to lowPower
 
 			else if (ratedPower == lowPower)
-				return PrevEqualReleation;
+				return PrevEqualRelation;
 
 				// Check if the ratedPower is above the lowPower and below the highMotor
 			else if (ratedPower > lowPower && ratedPower < highPower)
@@ -256,7 +256,7 @@ namespace BelveVik
 			// The branches are ordered, so the fourth test only succeeds when ratedPower equals
 			// highPower. Anything above highPower, or equal power pairs at the list end, lands
 			// here.
-			return _outOfRange;
+			return OutOfRange;
 		}
 		/// <summary>
 		/// Unlike the two-argument overload, ratedPower is used as given, with no kW-to-hp
@@ -401,9 +401,9 @@ namespace BelveVik
 		/// <summary>
 		/// Results of the rated power comparison.
 		/// </summary>
-		private const int _outOfRange = -1;
+		private const int OutOfRange = -1;
 		private const int PrevMotorPreferred = 0;
-		private const int PrevEqualReleation = 1;
+		private const int PrevEqualRelation = 1;
 		private const int NextEqualRelation = 2;
 		private const int NextMotorPreferred = 3;
 		#endregion Local Variables
@@ -477,7 +477,7 @@ namespace BelveVik
 					double prevRatedPower = motorList.NEMAMotorData[i].NEMAMotorProperties.RtdPower;
 					double nextRatedPower;
 					// The last row is compared with itself, so a request above it returns
-					// _outOfRange and falls through to the fallback after the loop.
+					// OutOfRange and falls through to the fallback after the loop.
 					if (i == motorList.NEMAMotorData.Length - 1)
 					{
 						nextRatedPower = prevRatedPower;
@@ -496,7 +496,7 @@ namespace BelveVik
 						case PrevMotorPreferred :
 							selectedMotor = new SelectedNEMAMotorClass(this, GetMotor(i));
 							break;
-						case PrevEqualReleation	:
+						case PrevEqualRelation	:
 							selectedMotor = new SelectedNEMAMotorClass(this, GetMotor(i));
 							break;
 						case NextEqualRelation	:
@@ -505,7 +505,7 @@ namespace BelveVik
 						case NextMotorPreferred	:
 							selectedMotor = new SelectedNEMAMotorClass(this, GetMotor(i+1));
 							break;
-						default: //_outOfRange
+						default: //OutOfRange
 							continue;
 					}
 					selectedMotor.NEMAMotorData.RtdPower = ratedPower;
@@ -583,7 +583,7 @@ namespace BelveVik
 			// Check if given RatedPower is equal to lowPower
 
 			else if (ratedPower == lowPower)
-				return PrevEqualReleation;
+				return PrevEqualRelation;
 
 			// Check if the ratedPower is above the lowPower and below the highMotor
 			else if (ratedPower > lowPower && ratedPower < highPower)
@@ -597,7 +597,7 @@ namespace BelveVik
 
 			// This is reached for requests above highPower. The caller treats it as a signal to
 			// keep scanning.
-			return _outOfRange;
+			return OutOfRange;
 		}
 		/// <summary>
 		/// No unit conversion is applied here, so ratedPower is compared in whatever unit the
