@@ -84,7 +84,7 @@ namespace BelveVik
 			// A list that failed to load surfaces as FileNotFoundException on the first lookup,
 			// not in the constructor.
 			if ((motorList != null) && (motorList.VelnerixMotorData != null))
-				return (VelnerixMotorDataType)motorList.VelnerixMotorData[index];
+				return motorList.VelnerixMotorData[index];
 
 			else
 			{
@@ -441,7 +441,7 @@ namespace BelveVik
 			prevIndex = index;
 
 			if ((motorList != null) && (motorList.NEMAMotorData != null))
-				return (NEMAMotorDataType)motorList.NEMAMotorData[index];
+				return motorList.NEMAMotorData[index];
 			
 			else
 			{
