@@ -727,9 +727,9 @@ namespace BelveVik
 		{
 			Init(motors, motorDataType);
 		}
-		private void Init(VelnerixMotorClass VelnerixMotorClass, VelnerixMotorDataType motorVelnerixDataType)
+		private void Init(VelnerixMotorClass velnerixMotorClass, VelnerixMotorDataType motorVelnerixDataType)
 		{
-			motorVelnerixClass = VelnerixMotorClass;
+			motorVelnerixClass = velnerixMotorClass;
 			selectedVelnerixMotorDataType = new VelnerixMotorDataType();
 			selectedVelnerixMotorDataType.Manufacturer = motorVelnerixDataType.Manufacturer;
 			selectedVelnerixMotorDataType.TypeDesignation = motorVelnerixDataType.TypeDesignation;
@@ -851,15 +851,15 @@ namespace BelveVik
 			double powerInWatts = selectedVelnerixMotorDataType.VelnerixMotorProperties.RtdPower * 1000;
 			// The speed is read from the owner's current SelectedVelnerixMotor, not from this
 			// instance. It only matches when this instance is the current selection.
-			double speedInAngularVelocity = MotorClass.GetMotorSpeed(motorVelnerixClass.SelectedVelnerixMotor.VelnerixMotorData.RtdSpeed400);
+			double motorSpeed = MotorClass.GetMotorSpeed(motorVelnerixClass.SelectedVelnerixMotor.VelnerixMotorData.RtdSpeed400);
 			// The 30 / PI factor turns a speed in rpm into rad/s. Example: 11000 W at 1460 gives
 			// 330000 / 4586.7 = 71.9.
-			double ratedTorque = 30 * powerInWatts / (Math.PI * speedInAngularVelocity);
+			double ratedTorque = 30 * powerInWatts / (Math.PI * motorSpeed);
 			// The factor 1000 here and the / 1000 below cancel. Example: 11000 W at 400 V gives
 			// 11000 / (1.732 * 400 * 0.85) = 18.68.
-			double rateCurrent = powerInWatts * 1000 / (Math.Sqrt(3) * ProjectClass.MainVoltage.Value * 0.85);
+			double ratedCurrent = powerInWatts * 1000 / (Math.Sqrt(3) * ProjectClass.MainVoltage.Value * 0.85);
 			selectedVelnerixMotorDataType.VelnerixMotorProperties.RtdTn = ratedTorque;
-			selectedVelnerixMotorDataType.VelnerixMotorProperties.RtdIn400 = rateCurrent / 1000;
+			selectedVelnerixMotorDataType.VelnerixMotorProperties.RtdIn400 = ratedCurrent / 1000;
 		}
 	}
 	#endregion
@@ -1007,13 +1007,13 @@ namespace BelveVik
 			double powerInWatts = selectedMotorDataType.NEMAMotorProperties.RtdPower * 1000;
 			// The speed comes from motorNEMAClass.SelectedMotor, not from this instance, so this
 			// instance must be the current selection for the values to match.
-			double speedInAngularVelocity = MotorClass.GetMotorSpeed(motorNEMAClass.SelectedMotor.NEMAMotorData.RtdSpeed400);
-			double ratedTorque = 30 * powerInWatts / (Math.PI * speedInAngularVelocity);
+			double motorSpeed = MotorClass.GetMotorSpeed(motorNEMAClass.SelectedMotor.NEMAMotorData.RtdSpeed400);
+			double ratedTorque = 30 * powerInWatts / (Math.PI * motorSpeed);
 			// The factor 1000 here and the / 1000 below cancel. The stored current is powerInWatts
 			// / (sqrt(3) * MainVoltage * 0.85).
-			double rateCurrent = powerInWatts * 1000 / (Math.Sqrt(3) * ProjectClass.MainVoltage.Value * 0.85);
+			double ratedCurrent = powerInWatts * 1000 / (Math.Sqrt(3) * ProjectClass.MainVoltage.Value * 0.85);
 			selectedMotorDataType.NEMAMotorProperties.RtdTn = ratedTorque;
-			selectedMotorDataType.NEMAMotorProperties.RtdIn400 = rateCurrent / 1000;
+			selectedMotorDataType.NEMAMotorProperties.RtdIn400 = ratedCurrent / 1000;
 		}
 
 	}
