@@ -328,13 +328,13 @@ namespace BelveVik
         public double GetMaxTorqueDOLAbsValue()
         {
             // Returns double.MinValue if no DOL torque values have been calculated yet.
-            double GLOBALmin = double.MinValue;
+            double maxValue = double.MinValue;
             foreach (double torqueValue in torqueDOLAbsValues)
             {
                 double localValue = torqueValue;
-                GLOBALmin = Math.Max(GLOBALmin, localValue);
+                maxValue = Math.Max(maxValue, localValue);
             }
-            return GLOBALmin;
+            return maxValue;
         }
         /// <summary>
         /// Gets min DOL motor torque absolute value
@@ -343,13 +343,13 @@ namespace BelveVik
         public double GetMinTorqueDOLAbsValue()
         {
             // Returns double.MaxValue if no DOL torque values have been calculated yet.
-            double GLOBALmax = double.MaxValue;
+            double minValue = double.MaxValue;
             foreach (double torqueValue in torqueDOLAbsValues)
             {
                 double localValue = torqueValue;
-                GLOBALmax = Math.Min(GLOBALmax, localValue);
+                minValue = Math.Min(minValue, localValue);
             }
-            return GLOBALmax;
+            return minValue;
 
         }
 
