@@ -331,8 +331,7 @@ namespace BelveVik
             double maxValue = double.MinValue;
             foreach (double torqueValue in torqueDOLAbsValues)
             {
-                double localValue = torqueValue;
-                maxValue = Math.Max(maxValue, localValue);
+                maxValue = Math.Max(maxValue, torqueValue);
             }
             return maxValue;
         }
@@ -346,8 +345,7 @@ namespace BelveVik
             double minValue = double.MaxValue;
             foreach (double torqueValue in torqueDOLAbsValues)
             {
-                double localValue = torqueValue;
-                minValue = Math.Min(minValue, localValue);
+                minValue = Math.Min(minValue, torqueValue);
             }
             return minValue;
 
@@ -629,8 +627,7 @@ namespace BelveVik
         {
             // This inverts the square law: current = sqrt(torque / DOL starting torque) * DOL
             // starting current.
-            double torque = Math.Sqrt(relativeStartingTorque / torqueDOLAbsValues[0]) * CurrentDOLAbsValues[0];       
-            return torque;
+            return Math.Sqrt(relativeStartingTorque / torqueDOLAbsValues[0]) * CurrentDOLAbsValues[0];
         }
 
         public double GetAbsoulteStartingTorque(double newRelativeStartingTorque)

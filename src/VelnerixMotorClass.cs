@@ -837,11 +837,9 @@ namespace BelveVik
 		/// <returns>Absolute Starting Current.</returns>
 		public double CalcAbsStartingCurrent(double m)
 		{
-			double absStarting = 0;
 			// The * 100 and / 100 cancel out, so the result is RelativeStartingCurrent * m. For
 			// example, 6 and 20 give 120.
-			absStarting = ProjectClass.RelativeStartingCurrent.Value * 100 * m / 100;
-			return absStarting;
+			return ProjectClass.RelativeStartingCurrent.Value * 100 * m / 100;
 		}
 		/// <summary>
 		/// Calculates the Rated Torque and Rated Current.
@@ -993,11 +991,9 @@ namespace BelveVik
 		/// <returns>Absolute Starting Current.</returns>
 		public double CalcAbsStartingCurrent(double m)
 		{
-			double absStarting = 0;
 			// The * 100 / 100 has no net effect. For example, RelativeStartingCurrent 7 and m 15
 			// give 105.
-			absStarting = ProjectClass.RelativeStartingCurrent.Value * 100 * m / 100;
-			return absStarting;
+			return ProjectClass.RelativeStartingCurrent.Value * 100 * m / 100;
 		}
 		/// <summary>
 		/// Calculates the Rated Torque and Rated Current.
