@@ -489,7 +489,7 @@ namespace BelveVik
 
         public Points FindTorqueCurvePoints(Points pDOL)
         {
-            Points pointsTorque = new Points(21);
+            Points pointsTorque = new Points(StaticClass.NumberOfPoints);
             GetMotorTorqueAbsValues();
             // Starting torque is stored rounded to one decimal.
             newAbsoluteStartingTorque = Convert.ToDouble(torqueAbsValues[0].ToString("0.0"));
