@@ -33,7 +33,7 @@ namespace BelveVik
         /// </summary>
         private string motorDbFullPath = StaticClass.GetDbPath() + @"MotorsDB.psx";
 
-        ArrayList myAl;
+        ArrayList polePowers;
 
         #endregion
 
@@ -101,7 +101,7 @@ namespace BelveVik
         {
             int index = -1;
             double origRtdPower = ratedPower;
-            myAl = new ArrayList();
+            polePowers = new ArrayList();
             // The scan assumes the catalogue is grouped by poles and sorted by rising power within
             // each group; the next entry supplies the upper bound of each power interval.
             for (int i = 0; i < this.motorList.MotorData.Length; i++)
@@ -110,7 +110,7 @@ namespace BelveVik
                 {
                     index = i;
                     double lowPower = this.motorList.MotorData[i].MotorProperties.RtdPower;
-                    myAl.Add(lowPower);
+                    polePowers.Add(lowPower);
                     double highPower;
 
                     // The last catalogue entry has no successor, so its own power serves as the
@@ -124,9 +124,9 @@ namespace BelveVik
                         highPower = this.motorList.MotorData[i + 1].MotorProperties.RtdPower;
                     }
 
-                    int isClosestPowerFound = CheckClosestRatedPower(ratedPower, lowPower, highPower);
+                    int status = CheckClosestRatedPower(ratedPower, lowPower, highPower);
 
-                    switch (isClosestPowerFound)
+                    switch (status)
                     {
                         case -1:
                             continue;
@@ -152,11 +152,11 @@ namespace BelveVik
                             continue;
                     }
 
-                    // myAl[0] is the power of the first entry found for these poles, so this
+                    // polePowers[0] is the power of the first entry found for these poles, so this
                     // branch catches a request below the smallest motor of the group.
-                    double temp = Convert.ToDouble(myAl[0]);
+                    double smallestPower = Convert.ToDouble(polePowers[0]);
 
-                    if (origRtdPower < temp)
+                    if (origRtdPower < smallestPower)
                     {
                         this.selectedMotor.MotorData.RtdPower = origRtdPower;
                         this.SelectedMotor.CalcRtdTorqueRtdCurrent();
@@ -244,14 +244,14 @@ namespace BelveVik
             // Same interval search as the pole and power overload, except that a hit is accepted
             // only when the type designation of entry i also matches.
             int index = -1;
-            myAl = new ArrayList();
+            polePowers = new ArrayList();
             for (int i = 0; i < this.motorList.MotorData.Length; i++)
             {
                 if (this.motorList.MotorData[i].MotorProperties.Poles == noOfPoles)
                 {
                     index = i;
                     double lowPower = this.motorList.MotorData[i].MotorProperties.RtdPower;
-                    myAl.Add(lowPower);
+                    polePowers.Add(lowPower);
                     double highPower;
 
                     if (i == this.motorList.MotorData.Length - 1)
@@ -263,9 +263,9 @@ namespace BelveVik
                         highPower = this.motorList.MotorData[i + 1].MotorProperties.RtdPower;
                     }
 
-                    int isClosestPowerFound = CheckClosestRatedPower(ratedPower, lowPower, highPower);
+                    int status = CheckClosestRatedPower(ratedPower, lowPower, highPower);
 
-                    switch (isClosestPowerFound)
+                    switch (status)
                     {
                         case -1:
                             continue;
