@@ -15,7 +15,7 @@ namespace BelveVik {
     /// </summary>
     public class ShowHourglass : IDisposable {
         
-        private Cursor curr;
+        private Cursor previousCursor;
 
         /// <summary>
         /// shows a hourglass on the screen
@@ -23,7 +23,7 @@ namespace BelveVik {
         public ShowHourglass() {
             // Saved before the change so Dispose restores whatever cursor was active, not a fixed
             // default.
-            curr = Cursor.Current;
+            previousCursor = Cursor.Current;
             Cursor.Current = Cursors.AppStarting;
         }
 
@@ -33,7 +33,7 @@ namespace BelveVik {
         public void Dispose() {
             // Without this call the busy cursor stays; repeated calls just reapply the saved
             // cursor.
-            Cursor.Current = curr;
+            Cursor.Current = previousCursor;
         }
     }
 }
