@@ -52,11 +52,11 @@ namespace BelveVik
             get
             {
                 DateTime updated = DateTime.MinValue;
-                foreach (TypeOfLoadType bClass in this.loadList.TypeOfLoadList)
+                foreach (TypeOfLoadType loadType in this.loadList.TypeOfLoadList)
                 {
-                    if (bClass.Updated > updated)
+                    if (loadType.Updated > updated)
                     {
-                        updated = bClass.Updated;
+                        updated = loadType.Updated;
                     }
                 }
                 return updated.ToString("yyyy-MM-dd");
@@ -67,13 +67,13 @@ namespace BelveVik
         /// Built by plain concatenation, so GetDbPath must end in a separator. Field initializers
         /// run before the constructor body, so this path is set when the file is read.
         /// </summary>
-        string LoadsDbFullPath = StaticClass.GetDbPath() + "loadsDB.psx";
+        string loadsDbFullPath = StaticClass.GetDbPath() + "loadsDB.psx";
 
         public LoadClass()
         {
             this.loadList = new LoadData();
             BelveVik.Data.DataClass dataclass = new BelveVik.Data.DataClass();
-            this.loadList = (LoadData)dataclass.ReadData(loadList, this.LoadsDbFullPath);
+            this.loadList = (LoadData)dataclass.ReadData(loadList, this.loadsDbFullPath);
             // UserEditedLoad is still null here, so no user-edited entry appears until
             // RefreshTypeOfLoadDataSource runs after it is set.
             FillTypeOfLoadDataSoruce();
@@ -97,11 +97,11 @@ namespace BelveVik
             }
             else
             {
-                foreach (TypeOfLoadType bClass in this.loadList.TypeOfLoadList)
+                foreach (TypeOfLoadType loadType in this.loadList.TypeOfLoadList)
                 {
-                    if (bClass.Name == loadKey)
+                    if (loadType.Name == loadKey)
                     {
-                        this.selectedLoad = new SelectedLoadClass(this, bClass);
+                        this.selectedLoad = new SelectedLoadClass(this, loadType);
                         break;
                     }
                 }
@@ -156,12 +156,12 @@ namespace BelveVik
             // The None entry always comes first.
             string value = BelveVik.ResourceFiles.MainForm.MainFormTexts.TypeOfLoad_None;
             typeOfLoadDataSoruce.Add(new DictionaryEntry(StaticClass.TypeOfLoadKeyNone, value));
-            foreach (TypeOfLoadType bClass in this.loadList.TypeOfLoadList)
+            foreach (TypeOfLoadType loadType in this.loadList.TypeOfLoadList)
             {
                 // Display text is the resource named by the prefix plus the load name without
                 // spaces. ResourceManager.GetString gives null when no such resource exists.
-                value =  BelveVik.ResourceFiles.MainForm.MainFormTexts.ResourceManager.GetString(StaticClass.TypeOfLoadResourcePrefix + bClass.Name.Replace(" ", ""));
-                typeOfLoadDataSoruce.Add(new DictionaryEntry(bClass.Name, value));
+                value =  BelveVik.ResourceFiles.MainForm.MainFormTexts.ResourceManager.GetString(StaticClass.TypeOfLoadResourcePrefix + loadType.Name.Replace(" ", ""));
+                typeOfLoadDataSoruce.Add(new DictionaryEntry(loadType.Name, value));
             }
             if (this.UserEditedLoad != null)
                 typeOfLoadDataSoruce.Add(new DictionaryEntry(USEREDITEDLOAD, this.UserEditedLoad.LoadData.Name));
