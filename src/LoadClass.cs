@@ -21,7 +21,7 @@ namespace BelveVik
         SelectedLoadClass selectedLoad;
         SelectedLoadClass userEditedLoad;
         LoadTypeCurveType userEditedTypeCurve;
-        ArrayList typeOfLoadDataSoruce;
+        ArrayList typeOfLoadDataSource;
         public SelectedLoadClass SelectedLoad
         {
             get { return this.selectedLoad; }
@@ -40,7 +40,7 @@ namespace BelveVik
 
         public ArrayList TypeOfLoadDataSoruce
         {
-            get { return this.typeOfLoadDataSoruce; }
+            get { return this.typeOfLoadDataSource; }
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace BelveVik
             this.loadList = (LoadData)dataclass.ReadData(loadList, this.loadsDbFullPath);
             // UserEditedLoad is still null here, so no user-edited entry appears until
             // RefreshTypeOfLoadDataSource runs after it is set.
-            FillTypeOfLoadDataSoruce();
+            FillTypeOfLoadDataSource();
         }
 
 
@@ -150,21 +150,21 @@ namespace BelveVik
         }
 
 
-        private void FillTypeOfLoadDataSoruce()
+        private void FillTypeOfLoadDataSource()
         {
-           typeOfLoadDataSoruce = new ArrayList();
+           typeOfLoadDataSource = new ArrayList();
             // The None entry always comes first.
             string value = BelveVik.ResourceFiles.MainForm.MainFormTexts.TypeOfLoad_None;
-            typeOfLoadDataSoruce.Add(new DictionaryEntry(StaticClass.TypeOfLoadKeyNone, value));
+            typeOfLoadDataSource.Add(new DictionaryEntry(StaticClass.TypeOfLoadKeyNone, value));
             foreach (TypeOfLoadType loadType in this.loadList.TypeOfLoadList)
             {
                 // Display text is the resource named by the prefix plus the load name without
                 // spaces. ResourceManager.GetString gives null when no such resource exists.
                 value =  BelveVik.ResourceFiles.MainForm.MainFormTexts.ResourceManager.GetString(StaticClass.TypeOfLoadResourcePrefix + loadType.Name.Replace(" ", ""));
-                typeOfLoadDataSoruce.Add(new DictionaryEntry(loadType.Name, value));
+                typeOfLoadDataSource.Add(new DictionaryEntry(loadType.Name, value));
             }
             if (this.UserEditedLoad != null)
-                typeOfLoadDataSoruce.Add(new DictionaryEntry(USEREDITEDLOAD, this.UserEditedLoad.LoadData.Name));
+                typeOfLoadDataSource.Add(new DictionaryEntry(USEREDITEDLOAD, this.UserEditedLoad.LoadData.Name));
            
         }
 
@@ -180,7 +180,7 @@ namespace BelveVik
 
         internal void RefreshTypeOfLoadDataSource()
         {
-            FillTypeOfLoadDataSoruce();
+            FillTypeOfLoadDataSource();
         }
 
         internal void SetSelectedLoad(int selectedLoadIndex)
