@@ -38,7 +38,7 @@ namespace BelveVik
             set { this.userEditedTypeCurve = value; }
         }
 
-        public ArrayList TypeOfLoadDataSoruce
+        public ArrayList TypeOfLoadDataSource
         {
             get { return this.typeOfLoadDataSource; }
         }

@@ -385,7 +385,7 @@ namespace BelveVik
             // load-type handler, which reads the motor's speed and inertia.
             UpdateAfterMotorChange();
 
-            typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSoruce;
+            typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSource;
 
             // Binding already selects an entry. Index 0 is set explicitly so a new project starts
             // on the first load type.
@@ -398,7 +398,7 @@ namespace BelveVik
         private void FillTypeOfLoadComboBox()
         {
             loads.RefreshTypeOfLoadDataSource();
-            typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSoruce;
+            typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSource;
         }
 
         private void ShowMinStartingTime()
@@ -1733,7 +1733,7 @@ namespace BelveVik
 
             typeOfLoadComboBox.SelectedIndexChanged -= new EventHandler(TypeOfLoadComboBoxSelectedIndexChanged);
 
-            typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSoruce;
+            typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSource;
 
             typeOfLoadComboBox.SelectedIndexChanged += new EventHandler(TypeOfLoadComboBoxSelectedIndexChanged);
 
@@ -2610,9 +2610,9 @@ namespace BelveVik
 
                 // The user-edited load is appended as the last entry under the key USEREDITEDLOAD.
                 // EditLoadButtonClick selects the last entry for a load with LoadCurveIndex -1.
-                loads.TypeOfLoadDataSoruce.Add(new DictionaryEntry("USEREDITEDLOAD", loads.UserEditedLoad.LoadData.Name));
+                loads.TypeOfLoadDataSource.Add(new DictionaryEntry("USEREDITEDLOAD", loads.UserEditedLoad.LoadData.Name));
 
-                typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSoruce;
+                typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSource;
 
 
             }
@@ -3120,7 +3120,7 @@ namespace BelveVik
             nemaMotors.FindMotor((int)ProjectClass.NumberOfPoles, (double)ProjectClass.RatedPower);
             velnerixMotors.FindMotor((int)ProjectClass.NumberOfPoles, (double)ProjectClass.RatedPower);
 
-            typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSoruce;
+            typeOfLoadComboBox.DataSource = loads.TypeOfLoadDataSource;
 
             if (typeOfLoadComboBox.Items.Count > 0)
             {

@@ -151,13 +151,13 @@ namespace BelveVik.Load
         }
 
         /// <summary>
-        /// Rejects a name equal to any key of TypeOfLoadDataSoruce, compared with exact,
+        /// Rejects a name equal to any key of TypeOfLoadDataSource, compared with exact,
         /// case-sensitive string equality. On a match the dialog stays open and nothing is stored.
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
             string temp;
-            foreach (System.Collections.DictionaryEntry entry in loads.TypeOfLoadDataSoruce)
+            foreach (System.Collections.DictionaryEntry entry in loads.TypeOfLoadDataSource)
             {
                 temp = entry.Key.ToString();
                 if (temp == nameTextBox.Text)
