@@ -1554,7 +1554,7 @@ namespace BelveVik
 
             if ((relativeTorqueTextBox.Focused == true) && (tmpRelativeStartingTorque != null))
             {
-                double tmpStartingTorque = motors.SelectedMotor.GetAbsoulteStartingTorque((double)tmpRelativeStartingTorque);
+                double tmpStartingTorque = motors.SelectedMotor.GetAbsoluteStartingTorque((double)tmpRelativeStartingTorque);
                 double tmpNewRelativeStartingCurrent = motors.SelectedMotor.GetNewRelativeStartingCurrent(tmpStartingTorque);
                 double tmpStartingCurrent = motors.SelectedMotor.GetStartingCurrent(tmpStartingTorque);
 

@@ -630,7 +630,7 @@ namespace BelveVik
             return Math.Sqrt(relativeStartingTorque / torqueDOLAbsValues[0]) * CurrentDOLAbsValues[0];
         }
 
-        public double GetAbsoulteStartingTorque(double newRelativeStartingTorque)
+        public double GetAbsoluteStartingTorque(double newRelativeStartingTorque)
         {
             double absoluteTorque = MotorData.RtdTn * newRelativeStartingTorque;
             return absoluteTorque;
