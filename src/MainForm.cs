@@ -1422,7 +1422,7 @@ namespace BelveVik
             bool ret = true;
             string tmpValue = tmpTextBox.Text;
             tmpValue = tmpValue.Replace(",", ".");
-            countOfPeriods = ProjectClass.CountOccurencesOfChar(tmpValue, '.');
+            countOfPeriods = ProjectClass.CountOccurrencesOfChar(tmpValue, '.');
 
             // countOfDecimal is one field shared by every box using this handler. It is reset
             // whenever the current text holds no separator.
@@ -1470,7 +1470,7 @@ namespace BelveVik
             {
                 string strTemp = tmpValue;
                 strTemp = strTemp.Replace(",", ".");
-                countOfPeriods = ProjectClass.CountOccurencesOfChar(strTemp, '.');
+                countOfPeriods = ProjectClass.CountOccurrencesOfChar(strTemp, '.');
                 if ((strTemp.Contains(".")) || (strTemp.Contains(",")))
                 {
                     e.Handled = true;

@@ -234,7 +234,7 @@ namespace BelveVik
     /// <summary>
     /// Counts exact, case-sensitive character matches. A null string throws.
     /// </summary>
-    public static int CountOccurencesOfChar( string instance, char c)
+    public static int CountOccurrencesOfChar( string instance, char c)
     { int count = 0;
       foreach(char d in instance)
       {
