@@ -726,13 +726,13 @@ namespace BelveVik
         }
 
         /// <summary>
-        /// Clearing editGridUpdated lets the Imperial current table apply again. Poles are written
+        /// Clearing EditGridUpdated lets the Imperial current table apply again. Poles are written
         /// to the motor after UpdateAfterMotorChange because the lookup there can replace the motor
         /// object.
         /// </summary>
         void NoOfPolesComboBoxSelectedIndexChanged(object sender, EventArgs e)
         {
-            ProjectClass.editGridUpdated = false;
+            ProjectClass.EditGridUpdated = false;
             ProjectClass.NumberOfPoles = ProjectClass.ToNullableInt(noOfPolesComboBox.Text);
             UpdateAfterMotorChange();
             motors.SelectedMotor.MotorData.Poles = (int)ProjectClass.NumberOfPoles;
@@ -935,7 +935,7 @@ namespace BelveVik
 
         void MainVoltageComboBoxSelectedIndexChanged(object sender, EventArgs e)
         {
-            ProjectClass.editGridUpdated = false;
+            ProjectClass.EditGridUpdated = false;
             ProjectClass.MainVoltage = ProjectClass.ToNullableInt(mainVoltageComboBox.Text);
             VoltageOrFrequencyChanged();
         }
@@ -997,7 +997,7 @@ namespace BelveVik
                 if ((ProjectClass.RelativeStartingCurrent != null) && (ProjectClass.MainVoltage != null) && (ProjectClass.Frequency != null))
                 {
                     double ratedPowerHp = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
-                    if ((ProjectClass.NEMASelected == true) && (ratedPowerHp <= 1800) && (ProjectClass.editGridUpdated == false))
+                    if ((ProjectClass.NEMASelected == true) && (ratedPowerHp <= 1800) && (ProjectClass.EditGridUpdated == false))
                     {
                         string tmpVoltage = ProjectClass.MainVoltage.ToString();
                         double tmpCurrent = ImperialCurrents.GetClosestMotorCurrent(tmpVoltage, motors.SelectedMotor.MotorData.RtdPower);
@@ -1209,9 +1209,9 @@ namespace BelveVik
             {
                 // In Imperial mode, motors up to 1800 hp take their rated current from the
                 // ImperialCurrents table for the supply voltage, unless a loaded project set
-                // editGridUpdated. The result-tab options are reset along with it.
+                // EditGridUpdated. The result-tab options are reset along with it.
                 double ratedPowerHp = Convert.ToDouble(MetricConversion.ConvertKwToHp(motors.SelectedMotor.MotorData.RtdPower));
-                if ((ratedPowerHp <= 1800) && (false == ProjectClass.editGridUpdated) && (ProjectClass.NEMASelected == true))
+                if ((ratedPowerHp <= 1800) && (false == ProjectClass.EditGridUpdated) && (ProjectClass.NEMASelected == true))
                 {
                     string tmpVoltage = ProjectClass.MainVoltage.ToString();
                     double tmpCurrent = ImperialCurrents.GetClosestMotorCurrent(tmpVoltage, motors.SelectedMotor.MotorData.RtdPower);
@@ -2679,7 +2679,7 @@ namespace BelveVik
             // Stops PrepareCalculationTabPage and LoadMotorDataForm from replacing the saved rated
             // current with the Imperial table value. Changing poles, voltage or rated power clears
             // the flag again.
-            ProjectClass.editGridUpdated = true;
+            ProjectClass.EditGridUpdated = true;
             
             UpdateForm();
 
@@ -3171,7 +3171,7 @@ namespace BelveVik
         /// </summary>
         void ratedPowerTextBox_Leave(object sender, EventArgs e)
         {
-            ProjectClass.editGridUpdated = false;
+            ProjectClass.EditGridUpdated = false;
 
             if (this.ratedPowerTextBox.Text == string.Empty)
             {

@@ -153,7 +153,7 @@ namespace BelveVik
         this.editManualCheckBox.Enabled = false;
         this.motorDataPropertyGrid.Enabled = true;
         this.okButton.Enabled = true;       
-        ProjectClass.editGridUpdated = true;
+        ProjectClass.EditGridUpdated = true;
       }
     }
 
@@ -272,7 +272,7 @@ namespace BelveVik
     /// </summary>
     private void motorDataPropertyGrid_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
     {
-        ProjectClass.editGridUpdated = true;
+        ProjectClass.EditGridUpdated = true;
         // Re-assigning SelectedObject makes the grid re-read all values, including derived ones.
         this.motorDataPropertyGrid.SelectedObject = motorProperties;
         UpdateCurveLabels();

@@ -20,7 +20,7 @@ namespace BelveVik
     /// Set whenever the motor grid is edited or manual mode is switched on. Nothing shown here
     /// resets it.
     /// </summary>
-    public static bool editGridUpdated
+    public static bool EditGridUpdated
     {
         get { return gridUpdated; }
         set { gridUpdated = value; }
