@@ -169,7 +169,7 @@ namespace BelveVik
     private static int? maxAltitude = 1000;
 
     //Initialized to default motor data
-    private static double? relativeStartingCurrent = 4.0;
+    private static double? relativeStartingCurrent = StaticClass.DefaultRelativeStartingCurrent;
     private static double? ratedPower = 11.0;
     private static int? numberOfPoles = 4;
     private static double? loadShaft = 0.0;
