@@ -566,7 +566,7 @@ namespace BelveVik
             double[] netTorque = new double[StaticClass.NumberOfPoints];
             double[] relativeSpeed = new double[StaticClass.NumberOfPoints];
             double[] meanTorque = new double[StaticClass.NumberOfPoints];
-            double[] timeChange = new double[StaticClass.NumberOfPoints];
+            double[] speedChange = new double[StaticClass.NumberOfPoints];
             double[] torqueTimeChange = new double[StaticClass.NumberOfPoints];
             double[] deltaVoltages = new double[StaticClass.NumberOfPoints];
 
@@ -582,8 +582,8 @@ namespace BelveVik
             for (int i = 0; i < (StaticClass.NumberOfPoints - 1); i++)
             {
                 meanTorque[i + 1] = (netTorque[i] + netTorque[i + 1]) / 2.0;
-                // Despite its name, timeChange holds the speed step between neighbouring points.
-                timeChange[i + 1] = relativeSpeed[i + 1] - relativeSpeed[i];
+                // speedChange holds the speed step between neighbouring points.
+                speedChange[i + 1] = relativeSpeed[i + 1] - relativeSpeed[i];
             }
 
             for (int i = 0; i < (StaticClass.NumberOfPoints - 1); i++)
@@ -591,11 +591,11 @@ namespace BelveVik
                 // A zero mean torque is divided by 1 instead, to avoid division by zero.
                 if (meanTorque[i + 1] == 0)
                 {
-                    torqueTimeChange[i + 1] = J1 * timeChange[i + 1] / 1;
+                    torqueTimeChange[i + 1] = J1 * speedChange[i + 1] / 1;
                 }
                 else
                 {
-                    torqueTimeChange[i + 1] = J1 * timeChange[i + 1] / meanTorque[i + 1];
+                    torqueTimeChange[i + 1] = J1 * speedChange[i + 1] / meanTorque[i + 1];
                 }
 
                 // Each step takes the longer of the acceleration time and the time the voltage
