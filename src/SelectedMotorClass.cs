@@ -560,7 +560,7 @@ namespace BelveVik
             }
             double J1 = (MotorData.Jrot + ProjectClass.MotorShaft.Value);
             double loadFactor = ProjectClass.PowerInService.Value / 100f;
-            double omega = MotorClass.GetMotorSpeed(selectedMotor.MotorProperties.RtdSpeed400);
+            double motorSpeed = MotorClass.GetMotorSpeed(selectedMotor.MotorProperties.RtdSpeed400);
             double voltSlope = ProjectClass.MainVoltage.Value * (1 - ProjectClass.Uini.Value) / ProjectClass.StartRamp.Value;
 
             double[] netTorque = new double[StaticClass.NumberOfPoints];
@@ -575,7 +575,7 @@ namespace BelveVik
                 netTorque[i] = torqueAbsValues[i] - loadAbsValues[i] * loadFactor;
                 // The angular speed in rad/s at i/20 of motor speed. Example: 1500 rpm gives steps
                 // of about 7.85 rad/s.
-                relativeSpeed[i] = omega / 20.0 * i / 60.0 * 2 * Math.PI;
+                relativeSpeed[i] = motorSpeed / 20.0 * i / 60.0 * 2 * Math.PI;
                 deltaVoltages[i] = ProjectClass.MainVoltage.Value * currentAbsValues[i] / currentDOLAbsValues[i];
             }
 
