@@ -76,7 +76,7 @@ namespace BelveVik
 		/// <returns>A motor of type <c>VelnerixMotorDataType</c>.</returns>
 		private VelnerixMotorDataType GetMotor(int index)
 		{
-			// This writes the field prevIndex, not the local of the same name in FindMotor. The
+			// This writes the field prevIndex, not the local index in FindMotor. The
 			// pole-count branch in FindMotor reads this field to reuse the last row fetched
 			// through here.
 			prevIndex = index;
@@ -101,9 +101,9 @@ namespace BelveVik
 		/// <returns>A motor of type <c>SelectedVelnerixMotorClass</c> from the database.</returns>
 		public SelectedVelnerixMotorClass FindMotor(int noOfPoles, double ratedPower)
 		{
-			// This local shadows the field prevIndex. It keeps the last row whose pole count
+			// This local keeps the last row whose pole count
 			// matched, or -1 when none did.
-			int prevIndex = -1;
+			int index = -1;
 			string convertedPower = MetricConversion.ConvertKwToHp(ratedPower);
 			
 			// From here on ratedPower holds the converted figure. The comparisons against RtdPower
@@ -119,7 +119,7 @@ namespace BelveVik
 					
 					// Updated on every matching row. After the loop it points at the last matching
 					// row.
-					prevIndex = i;
+					index = i;
 					
 					double prevRatedPower = motorList.VelnerixMotorData[i].VelnerixMotorProperties.RtdPower;
 					double nextRatedPower;
@@ -166,9 +166,9 @@ namespace BelveVik
 			}
 			// Reached only when every matching row was out of range (the request is above them) or
 			// nothing matched. The last matching row is then used as the largest available.
-			if (prevIndex != -1)
+			if (index != -1)
 			{
-				selectedVelnerixMotor = new SelectedVelnerixMotorClass(this, GetMotor(prevIndex));
+				selectedVelnerixMotor = new SelectedVelnerixMotorClass(this, GetMotor(index));
 				selectedVelnerixMotor.VelnerixMotorData.RtdPower = ratedPower;
 			}
 			// For 10 or more poles, the result is always rebuilt from the last row fetched by
@@ -264,12 +264,12 @@ namespace BelveVik
 		/// </summary>
 		public SelectedVelnerixMotorClass FindMotor(int noOfPoles, double ratedPower, string typedesignation)
 		{
-			int prevIndex = -1;
+			int index = -1;
 			for (int i = 0 ; i < motorList.VelnerixMotorData.Length ; i++)
 			{ 
 				if (motorList.VelnerixMotorData[i].VelnerixMotorProperties.Poles == noOfPoles)
 				{
-					prevIndex = i;
+					index = i;
 					double prevRatedPower = motorList.VelnerixMotorData[i].VelnerixMotorProperties.RtdPower;
 					double nextRatedPower;
 					if (i == motorList.VelnerixMotorData.Length - 1)
@@ -303,9 +303,9 @@ namespace BelveVik
 			}
 			// This fallback and the 10-pole branch below follow the same rules as in the
 			// two-argument overload.
-			if (prevIndex != -1)
+			if (index != -1)
 			{
-				selectedVelnerixMotor = new SelectedVelnerixMotorClass(this, GetMotor(prevIndex));
+				selectedVelnerixMotor = new SelectedVelnerixMotorClass(this, GetMotor(index));
 				selectedVelnerixMotor.VelnerixMotorData.RtdPower = ratedPower;
 			}
 			if (noOfPoles>=10)
@@ -459,7 +459,7 @@ namespace BelveVik
 		/// <returns>A motor of type <c>SelectedNEMAMotorClass</c> from the database.</returns>
 		public SelectedNEMAMotorClass FindMotor(int noOfPoles, double ratedPower)
 		{
-			int prevIndex = -1;
+			int index = -1;
 			// The NEMA rows are compared against the converted value, so their RtdPower must be in
 			// the same unit as ConvertKwToHp's output.
 			string convertedPower = MetricConversion.ConvertKwToHp(ratedPower);
@@ -471,7 +471,7 @@ namespace BelveVik
 				if (motorList.NEMAMotorData[i].NEMAMotorProperties.Poles == noOfPoles)
 				{
 					
-					prevIndex = i;
+					index = i;
 
 
 					double prevRatedPower = motorList.NEMAMotorData[i].NEMAMotorProperties.RtdPower;
@@ -515,9 +515,9 @@ namespace BelveVik
 
 			// When rows with the pole count exist but all are below the request, the last of them
 			// is chosen.
-			if (prevIndex != -1)
+			if (index != -1)
 			{
-				selectedMotor = new SelectedNEMAMotorClass(this, GetMotor(prevIndex));
+				selectedMotor = new SelectedNEMAMotorClass(this, GetMotor(index));
 				selectedMotor.NEMAMotorData.RtdPower = ratedPower;
 			}
 			// Example: 60 Hz and 12 poles give 600, then 600 - 18 = 582 after the rounded 3% slip.
@@ -605,12 +605,12 @@ namespace BelveVik
 		/// </summary>
 		public SelectedNEMAMotorClass FindMotor(int noOfPoles, double ratedPower, string typedesignation)
 		{
-			int prevIndex = -1;
+			int index = -1;
 			for (int i = 0 ; i < motorList.NEMAMotorData.Length; i++)
 			{ 
 				if (motorList.NEMAMotorData[i].NEMAMotorProperties.Poles == noOfPoles)
 				{
-					prevIndex = i;
+					index = i;
 					double prevRatedPower = motorList.NEMAMotorData[i].NEMAMotorProperties.RtdPower;
 					double nextRatedPower;
 					if (i == motorList.NEMAMotorData.Length - 1)
@@ -641,9 +641,9 @@ namespace BelveVik
 				}
 			}
 			// This runs only after no row passed both the power and the designation checks.
-			if (prevIndex != -1)
+			if (index != -1)
 			{
-				selectedMotor = new SelectedNEMAMotorClass(this, GetMotor(prevIndex));
+				selectedMotor = new SelectedNEMAMotorClass(this, GetMotor(index));
 				selectedMotor.NEMAMotorData.RtdPower = ratedPower;
 			}
 			if (noOfPoles>=10)
