@@ -84,12 +84,10 @@ namespace BelveVik.Report
         }
 
         /// <summary>
-        /// Closes every document in this Word instance without saving and quits Word. The template
-        /// path read here is not used.
+        /// Closes every document in this Word instance without saving and quits Word.
         /// </summary>
         public void CloseReport()
         {
-            string checkFile = System.Windows.Forms.Application.StartupPath + "\\" + Settings.Default.ReportTemplateFullPath;
             object SaveChanges = WdSaveOptions.wdDoNotSaveChanges;
             this.word.Documents.Close(ref SaveChanges, ref this.missingValue, ref this.missingValue);
             this.word.Quit(ref SaveChanges, ref this.missingValue, ref this.missingValue);

@@ -3,7 +3,6 @@ using System;
 using BelveVik.Softstarter;
 using BelveVik.Softstarter.PST;
 
-using Settings = BelveVik.Properties.Settings;
 
 namespace BelveVik.Softstarter
 {
