@@ -1119,13 +1119,12 @@ namespace BelveVik
                     if (ProjectClass.NEMASelected)
                     {
                         absoluteTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
-                        relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                     }
                     else
                     {
                         absoluteTorqueTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingTorque.ToString("0.0");
-                        relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                     }
+                    relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 }
                 else
                 {
@@ -1154,13 +1153,12 @@ namespace BelveVik
                 if (ProjectClass.NEMASelected)
                 {
                     absoluteTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
-                    relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 }
                 else
                 {
                     absoluteTorqueTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingTorque.ToString("0.0");
-                    relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 }
+                relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 CheckIfMotorWillStart();
             }
         }
@@ -1232,13 +1230,12 @@ namespace BelveVik
             if (ProjectClass.NEMASelected)
             {
                 absoluteTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
-                relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
             }
             else
             {
                 absoluteTorqueTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingTorque.ToString("0.0");
-                relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
             }
+            relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
             CheckIfMotorWillStart();
 
             // Written only while unfocused. RelativeStartingCurrentChanged acts only on a focused
@@ -1601,13 +1598,12 @@ namespace BelveVik
                 if (ProjectClass.NEMASelected)
                 {
                     absoluteTorqueTextBox.Text = MetricConversion.ConvertNmToLbft(Math.Round(motors.SelectedMotor.NewAbsoluteStartingTorque));
-                    relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 }
                 else
                 {
                     this.absoluteTorqueTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingTorque.ToString("0.0");
-                    this.relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 }
+                relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
                 CheckIfMotorWillStart();
             }
         }
@@ -1704,14 +1700,7 @@ namespace BelveVik
                 CalcShowCurves();
 
                 this.absoluteCurrentTextBox.Text = motors.SelectedMotor.NewAbsoluteStartingCurrent.ToString("0.0");
-                if (ProjectClass.NEMASelected)
-                {
-                    relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                }
-                else
-                {
-                    this.relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
-                }
+                relativeTorqueTextBox.Text = (motors.SelectedMotor.NewAbsoluteStartingTorque / motors.SelectedMotor.MotorData.RtdTn).ToString("0.0");
 
 
                 CheckIfMotorWillStart();

@@ -244,10 +244,10 @@ namespace BelveVik.Data
             using (StreamReader reader = new StreamReader(crypt))
             using (StreamWriter writer = new StreamWriter(outputFile))
             {
-            string text = reader.ReadToEnd();
-            writer.Write(text);
-            writer.Flush();
-            writer.Close();
+                string text = reader.ReadToEnd();
+                writer.Write(text);
+                writer.Flush();
+                writer.Close();
             }
         }
 
